@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AimCallBack : MonoBehaviour
+{
+    public VoidDelegate _callBack;
+
+    public void CallBack()
+    {
+        if (_callBack != null)
+        {
+            _callBack();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using ProtoBuf;
+using CodeTitans.JSon;
+using Debugger;
+
+/// <summary>
+/// Proto field numbers identify the members in stored data, so keep them unchanged.
+/// </summary>
+[ProtoContract, JSonSerializable]
+public class Book
+{
+    [ProtoMember(1), JSonMember]
+    public string ID;
+    [ProtoMember(2), JSonMember]
+    public bool IsVisible;
+}

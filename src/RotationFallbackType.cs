@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// No explicit values: RotationQuaternion is 0 and the default.
+/// </summary>
+public enum RotationFallbackType
+{
+    RotationQuaternion,
+    OrientationAndAcceleration,
+    MagneticField,
+}
