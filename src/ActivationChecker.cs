@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System;
+using LuaInterface;
 
 /// <summary>
 /// Holds the last licence check or activation result in public fields; each request overwrites
@@ -52,7 +53,7 @@ public class ActivationChecker : Singleton<ActivationChecker>
     {
      
         string tips = ActivityTool.GetErrorCodeString(returned_errorcode, 
-                                                       ExtendCSharp.BelranorLanguage, 
+                                                       ExtendCSharp.ZhaozhaoLanguage, 
                                                        AlreadyActive, TotalActive,
                                                        SingleAlreadActive, 
                                                        SingleTotalActive);

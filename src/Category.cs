@@ -3,7 +3,7 @@ using System.ComponentModel;
 using UnityEngine;
 using ProtoBuf;
 using CodeTitans.JSon;
-using Debugger;
+using LuaInterface;
 
 /// <summary>
 /// Proto field numbers identify the members in stored data, so keep them unchanged.

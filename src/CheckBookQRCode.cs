@@ -1,5 +1,3 @@
-using Core.QRCodeReader.Layout.CommonControls;
-using QRCodeReader;
 using System.Collections;
 using UnityEngine;
 

@@ -14,7 +14,6 @@ using ProtoBuf.Meta;
 using IndieYP;
 using DG.Tweening;
 using Assets.Scripts.Common.Manager.Asset;
-using Assets.Scripts.Common.Manager.Asset.Phphelper.Core;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using ICSharpCode.SharpZipLib.Zip;
@@ -348,7 +347,7 @@ static public class ExtendCSharp
 	/// The copy is placed under parent. With no parent it goes under refObject's own parent, and
 	/// only a copy with no parent at all is reset in world space.
 	/// </summary>
-	public static GameObject DumpGameObjectIdentityWithParent(GameObject refObject,Transform parent){
+	public static GameObject DumpGameObjectIdentityWithParent(this GameObject refObject,Transform parent){
 		if(refObject == null){
 			Debug.LogError("[error] DumpGameObjectIdentityWithParent miss refObject");
 			return null;
@@ -375,7 +374,7 @@ static public class ExtendCSharp
 		}
 		return go;
 	}
-	public static void SetGameObjectIdentityWithParent(GameObject refObject,Transform parent){
+	public static void SetGameObjectIdentityWithParent(this GameObject refObject,Transform parent){
 		if(refObject == null){
 			Debug.LogError("[error] SetGameObjectIdentityWithParent miss refObject");
 			return;
@@ -492,7 +491,7 @@ static public class ExtendCSharp
 	/// <summary>
 	/// Reuses an existing picker or adds one, then sets the load callback after Init.
 	/// </summary>
-	public static FixedPointRawPNGPicker SetRawTexture(this GameObject target, string abname, bool auto, GameObjectDelegate callback=null)
+	public static FixedPointRawPNGPicker SetRawTexture(this GameObject target, string abname, bool auto = false, GameObjectDelegate callback=null)
 	{
 		FixedPointRawPNGPicker fptexture = target.GetComponent<FixedPointRawPNGPicker> () ?? target.AddComponent<FixedPointRawPNGPicker> ();
 		if (fptexture == null) {
@@ -675,6 +674,10 @@ static public class ExtendCSharp
 	{
 		return false;
 	}
+	public static bool IsWELDEREX()
+	{
+		return false;
+	}
 	public static bool IsOversea(string sub_id) {
 		ProfParser.Load ();
 		if (Singleton<ProfManager>.Instance.Profile != null) {
@@ -747,7 +750,7 @@ static public class ExtendCSharp
         if (b)
         {
                 Singleton<ProfManager>.Instance.Profile.AddState(str_book, Prof.BookState.ActivateOK);
-                Assets.Scripts.Common.Manager.Asset.Phphelper.Core.ProfParser.Save();
+                ProfParser.Save();
         }
     }
 	
@@ -1222,7 +1225,7 @@ static public class ExtendCSharp
     public static ApplicationQuitEnum CurrentApplicationQuitEnum { get; private set; }
     public static System.Object CurrentApplicationQuitParam { get; set; }
 
-    public static void SetApplicationQuitAction(ApplicationQuitEnum typeEnum,System.Object param) {
+    public static void SetApplicationQuitAction(ApplicationQuitEnum typeEnum,System.Object param = null) {
         CurrentApplicationQuitEnum = typeEnum;
         CurrentApplicationQuitParam = param;
     }

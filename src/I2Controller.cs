@@ -1,6 +1,7 @@
 using UnityEngine;
 using I2.Loc;
 using UnityEngine.UI;
+using LuaInterface;
 
 public class I2Controller : MonoBehaviour
 {

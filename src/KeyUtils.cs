@@ -1,6 +1,7 @@
 using LitJson;
 using UnityEngine;
 using System.Collections.Generic;
+using LuaInterface;
 
 public static class KeyUtils
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using LitJson;
+using LuaInterface;
 
 /// <summary>
 /// Username and Time are taken when each message is built.

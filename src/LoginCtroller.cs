@@ -8,6 +8,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using LitJson;
+using LuaInterface;
 
 //用户登录账户
 public class LoginCtroller : MonoBehaviour {

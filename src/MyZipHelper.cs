@@ -3,10 +3,11 @@ using System.IO;
 
 using UnityEngine;
 
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
+using LuaInterface;
 
 public class MyZipHelper
 {

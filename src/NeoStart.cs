@@ -24,7 +24,7 @@ public class NeoStart : MonoBehaviourSingleton<NeoStart>
     {
         base.Awake();
         StaticConst.Init();
-        Singleton<UCL.Core.UI.UGUIManager>.Instance.Init();
+        Singleton<UGUIManager>.Instance.Init();
         iPhoneSpeaker.ForceToSpeaker();
 
         ExtendCSharp.VersionPreClear(() =>

@@ -43,7 +43,7 @@ public class RequestBundle : AsynRequest
             }
 
             //等待引用资源加载完成
-            while (_dependenceResultState == ResultState.Idle)
+            while (_dependenceResultState == ResultState.None)
             {
                 // Never leaves the loop if a dependency end callback is not delivered, so every
                 // requested dependency must report exactly once.
@@ -62,7 +62,7 @@ public class RequestBundle : AsynRequest
         // 引用资源成功或这本资源没有引用,继续加载本资源
         if (ExtendCSharp.IsRawABName(this.ABName))
         {
-            var asset = new RequestRaw(RootDir, ABName, DependenceCachedProgressAction, null);
+            var asset = new global::RequestRaw(RootDir, ABName, DependenceCachedProgressAction, null);
             IEnumerator enumerator = asset.GetEnumerator();
             while (enumerator.MoveNext())
             {

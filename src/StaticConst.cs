@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
 using System.IO;
-using Assets.Scripts.Common.LogicTable;
 using Assets.Scripts.Common.Manager.Asset;
-using cn.ObnotraInfo;
 using Assets.Scripts.Common.Manager;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.Common.Manager.Asset;
-using Technique144.Blueprint;
 
 /// <summary>
 /// 场景跳转类
@@ -44,7 +43,7 @@ public static class SwithScene
         {
             if (flag)
             {
-                Singleton<UILockPanel>.Instance.Enter(ChirenLock.ChildLock);
+                Singleton<UILockPanel>.Instance.Enter(ChirenLock.ChildLock, null, false);
             }
             else
             {

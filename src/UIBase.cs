@@ -222,7 +222,7 @@ public class UIBase<T> : Singleton<T>, IUIBase where T : class,new()
 
     readonly BetterList<int> _times = new BetterList<int>();
 
-    protected void AddTimer(float waitTimer, System.Action end, bool loop)
+    protected void AddTimer(float waitTimer, System.Action end, bool loop = false)
     {
         // Negative waits are clamped to zero, which waits a single frame with WaitForSeconds.
         if (waitTimer <= 0f)

@@ -1,16 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-public delegate void GameObjectDelegate(GameObject sender);
-
-public delegate void GameObjectVector2Delegate(GameObject sender, Vector2 pos);
-
-public delegate void Vector2DirectionDelegate(GameObject sender, Vector2 direction);
-
-public delegate void Vector2GameObjectDelegate(GameObject sender, Vector2 pos);
-
-public delegate void FloatGameObjectDelegate(float sender, GameObject sender2);
-
-public delegate void BoolGameObjectDelegate(bool sender, GameObject sender2);
 /// <summary>
 /// Each Register call reuses the handler component already on the object, or adds one. Delegates
 /// are combined, so repeated registrations all fire, and registering the same delegate twice fires

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Com.Fenrodex.Script.Other;
  
 /// <summary>
 /// Shared callback signatures; each name lists its parameter types in order, e.g. IntStringDelegate

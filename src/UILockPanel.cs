@@ -1,6 +1,5 @@
 using Assets.Scripts.Common.Manager.Asset;
 using System;
-using TalbeVo.ESDK2.Confuncion;
 using UnityEngine;
 using UnityEngine.UI;
 

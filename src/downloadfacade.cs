@@ -1,3 +1,4 @@
+using LuaInterface;
 /// <summary>
 /// Forwards a download request to PullData and relays its progress, per-file error and finish
 /// callbacks to the caller.

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Manager.Asset.ABription;
 using UnityEngine;
 
 namespace Assets.Scripts.Common.Manager.Asset

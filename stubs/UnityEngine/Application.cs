@@ -1,0 +1,155 @@
+// Stand-in for UnityEngine.Application, Time, Screen, SystemInfo and Debug: an Android device whose folders sit
+// under the data folder given to EngineLoop.Configure; Debug prints to the console.
+using System;
+using System.Globalization;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+        public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
+
+        public static string persistentDataPath { get; private set; } = "";
+        public static string temporaryCachePath { get; private set; } = "";
+        public static string streamingAssetsPath { get; private set; } = "";
+        public static string dataPath { get; private set; } = "";
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
+        public static bool isEditor { get { return false; } }
+        public static bool isMobilePlatform { get { return true; } }
+        public static int targetFrameRate { get; set; } = -1;
+        public static SystemLanguage systemLanguage { get; private set; } = SystemLanguage.English;
+
+        internal static void Configure(string data, NetworkReachability reachability)
+        {
+            persistentDataPath = data;
+            temporaryCachePath = Path.Combine(data, "cache");
+            // The app's own StreamingAssets ship beside the program, as they do inside the app's package.
+            streamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+            dataPath = Path.Combine(data, "data");
+            Directory.CreateDirectory(temporaryCachePath);
+            Directory.CreateDirectory(dataPath);
+            internetReachability = reachability;
+            targetFrameRate = -1;
+            systemLanguage = Language(CultureInfo.CurrentUICulture);
+            SystemInfo.Configure(data);
+        }
+
+        static SystemLanguage Language(CultureInfo c)
+        {
+            if (c.TwoLetterISOLanguageName == "zh")
+                return c.Name.Contains("Hant") || c.Name.EndsWith("TW") || c.Name.EndsWith("HK") || c.Name.EndsWith("MO") ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
+            while (!c.IsNeutralCulture && !c.Equals(CultureInfo.InvariantCulture)) c = c.Parent;
+            if (c.TwoLetterISOLanguageName == "hu") return SystemLanguage.Hungarian;
+            if (c.TwoLetterISOLanguageName == "id") return SystemLanguage.Indonesian;
+            return Enum.TryParse(c.EnglishName, out SystemLanguage l) ? l : SystemLanguage.English;
+        }
+
+        public static void Quit() { EngineLoop.Quit(); }
+        public static void OpenURL(string url) { Debug.Print("[OpenURL] " + url); }
+        public static bool UnloadLevel(string scene) { SceneManagement.SceneManager.Unload(scene); return true; }
+    }
+
+    public static class Time
+    {
+        public static float time { get; internal set; }
+        public static float deltaTime { get; internal set; }
+        public static float unscaledTime { get; internal set; }
+        public static float unscaledDeltaTime { get; internal set; }
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float timeScale { get; set; } = 1f;
+        public static int frameCount { get; internal set; }
+        static double start;
+        static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        public static float realtimeSinceStartup { get { return (float)(clock.Elapsed.TotalSeconds - start); } }
+
+        internal static void Reset()
+        {
+            start = clock.Elapsed.TotalSeconds;
+            time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
+            frameCount = 0;
+            timeScale = 1f;
+            fixedDeltaTime = 0.02f;
+        }
+    }
+
+    public static class Screen
+    {
+        static ScreenOrientation orient = ScreenOrientation.Portrait;
+        public static int width { get { return Landscape ? 1920 : 1080; } }
+        public static int height { get { return Landscape ? 1080 : 1920; } }
+        static bool Landscape { get { return orient == ScreenOrientation.LandscapeLeft || orient == ScreenOrientation.LandscapeRight; } }
+        public static ScreenOrientation orientation { get { return orient; } set { if (value != ScreenOrientation.AutoRotation) orient = value; } }
+        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+
+    public static class SystemInfo
+    {
+        static string id = "";
+        internal static void Configure(string data)
+        {
+            string f = Path.Combine(data, "deviceid.txt");
+            id = File.Exists(f) ? File.ReadAllText(f).Trim() : "";
+            if (id.Length == 0) { id = Guid.NewGuid().ToString("N"); File.WriteAllText(f, id); }
+        }
+        public static string deviceUniqueIdentifier { get { return id; } }
+        public static string deviceModel { get { return Environment.MachineName + " (" + System.Runtime.InteropServices.RuntimeInformation.OSArchitecture + ")"; } }
+        public static string deviceName { get { return Environment.MachineName; } }
+        public static DeviceType deviceType { get { return DeviceType.Handheld; } }
+        public static string operatingSystem { get { return System.Runtime.InteropServices.RuntimeInformation.OSDescription; } }
+        public static int processorCount { get { return Environment.ProcessorCount; } }
+    }
+
+    public static class Debug
+    {
+        static readonly object consoleLock = new object();
+
+        internal static void Print(string line)
+        {
+            lock (consoleLock) Console.Out.WriteLine(line);
+        }
+        static void Write(LogType type, object message)
+        {
+            string text = message == null ? "Null" : message.ToString();
+            string prefix = type == LogType.Error ? "[Error] " : type == LogType.Warning ? "[Warning] " : type == LogType.Exception ? "[Exception] " : type == LogType.Assert ? "[Assert] " : "";
+            Print(prefix + text);
+        }
+
+        public static void Log(object message) { Write(LogType.Log, message); }
+        public static void LogWarning(object message) { Write(LogType.Warning, message); }
+        public static void LogError(object message) { Write(LogType.Error, message); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
+        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
+        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
+    }
+
+    public class UnityException : Exception
+    {
+        public UnityException(string message) : base(message) { }
+    }
+
+    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16
+    }
+    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
+    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
+    public enum SystemLanguage
+    {
+        Afrikaans = 0, Arabic = 1, Basque = 2, Belarusian = 3, Bulgarian = 4, Catalan = 5, Chinese = 6, Czech = 7, Danish = 8, Dutch = 9,
+        English = 10, Estonian = 11, Faroese = 12, Finnish = 13, French = 14, German = 15, Greek = 16, Hebrew = 17, Hungarian = 18, Hugarian = 18,
+        Icelandic = 19, Indonesian = 20, Italian = 21, Japanese = 22, Korean = 23, Latvian = 24, Lithuanian = 25, Norwegian = 26, Polish = 27,
+        Portuguese = 28, Romanian = 29, Russian = 30, SerboCroatian = 31, Slovak = 32, Slovenian = 33, Spanish = 34, Swedish = 35, Thai = 36,
+        Turkish = 37, Ukrainian = 38, Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42
+    }
+}

@@ -1,0 +1,200 @@
+// Stand-in for UnityEngine's asset types: Texture, Texture2D (PNG/JPEG decoding with StbImageSharp), RenderTexture,
+// Sprite, Material, Shader, ShaderVariantCollection, TextAsset, AudioClip, Font, Mesh, RectOffset.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using StbImageSharp;
+
+namespace UnityEngine
+{
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+
+    public class Texture : Object
+    {
+        internal int w, h;
+        public virtual int width { get { return w; } set { w = value; } }
+        public virtual int height { get { return h; } set { h = value; } }
+    }
+
+    public class Texture2D : Texture
+    {
+        Color32[] pixels;
+
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap)
+        {
+            w = width; h = height;
+            pixels = new Color32[Math.Max(0, width * height)];
+        }
+
+        internal static bool IsImage(byte[] data)
+        {
+            return data != null && data.Length > 8 &&
+                ((data[0] == 0x89 && data[1] == 'P' && data[2] == 'N' && data[3] == 'G') || (data[0] == 0xFF && data[1] == 0xD8 && data[2] == 0xFF));
+        }
+
+        /// Decodes a PNG or JPEG into this texture (rows bottom-up, as Unity keeps them).
+        public bool LoadImage(byte[] data)
+        {
+            ImageResult img;
+            try
+            {
+                if (!IsImage(data)) throw new FormatException();
+                img = ImageResult.FromMemory(data, ColorComponents.RedGreenBlueAlpha);
+            }
+            catch
+            {
+                // Unity shows a red-question-mark 8x8 texture for data it cannot read.
+                w = h = 8;
+                pixels = new Color32[64];
+                return false;
+            }
+            w = img.Width; h = img.Height;
+            pixels = new Color32[w * h];
+            byte[] d = img.Data;
+            for (int y = 0; y < h; y++)
+            {
+                int src = (h - 1 - y) * w * 4, dst = y * w;
+                for (int x = 0; x < w; x++, src += 4)
+                    pixels[dst + x] = new Color32(d[src], d[src + 1], d[src + 2], d[src + 3]);
+            }
+            return true;
+        }
+        /// PNG of the pixels (RGBA, 8 bits, no filtering), rows top-down as PNG keeps them.
+        public byte[] EncodeToPNG()
+        {
+            var raw = new System.IO.MemoryStream();
+            using (var z = new System.IO.Compression.ZLibStream(raw, System.IO.Compression.CompressionLevel.Fastest, true))
+                for (int y = h - 1; y >= 0; y--)
+                {
+                    z.WriteByte(0);
+                    for (int x = 0; x < w; x++) { Color32 c = pixels[y * w + x]; z.WriteByte(c.r); z.WriteByte(c.g); z.WriteByte(c.b); z.WriteByte(c.a); }
+                }
+            var png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+            var ihdr = new byte[13];
+            BE(ihdr, 0, (uint)w); BE(ihdr, 4, (uint)h); ihdr[8] = 8; ihdr[9] = 6;
+            Chunk(png, "IHDR", ihdr);
+            Chunk(png, "IDAT", raw.ToArray());
+            Chunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+        static void BE(byte[] b, int at, uint v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
+        static void Chunk(System.IO.Stream s, string type, byte[] data)
+        {
+            var buf = new byte[data.Length + 12];
+            BE(buf, 0, (uint)data.Length);
+            Encoding.ASCII.GetBytes(type, 0, 4, buf, 4);
+            Array.Copy(data, 0, buf, 8, data.Length);
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < 8 + data.Length; i++)
+            {
+                crc ^= buf[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            BE(buf, 8 + data.Length, ~crc);
+            s.Write(buf, 0, buf.Length);
+        }
+
+        public Color32[] GetPixels32() { return (Color32[])pixels.Clone(); }
+        public void SetPixels32(Color32[] colors) { Array.Copy(colors, pixels, Math.Min(colors.Length, pixels.Length)); }
+        public Color[] GetPixels() { return Array.ConvertAll(pixels, p => (Color)p); }
+        public void SetPixels(Color[] colors) { for (int i = 0; i < pixels.Length && i < colors.Length; i++) pixels[i] = colors[i]; }
+        public void Apply() { }
+        /// There is no rendered frame here: the pixels read are blank.
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+            for (int j = 0; j < (int)source.height; j++)
+                for (int i = 0; i < (int)source.width; i++)
+                    if (destX + i < w && destY + j < h) pixels[(destY + j) * w + destX + i] = new Color32(0, 0, 0, 255);
+        }
+    }
+
+    public class RenderTexture : Texture
+    {
+        public static RenderTexture active { get; set; }
+        public RenderTexture(int width, int height, int depth) { w = width; h = height; }
+    }
+
+    public sealed class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, rect = rect, name = texture != null ? texture.name : "" };
+        }
+    }
+
+    public class Shader : Object
+    {
+        static readonly Dictionary<string, Shader> found = new Dictionary<string, Shader>();
+        public static Shader Find(string name)
+        {
+            lock (found)
+            {
+                if (!found.TryGetValue(name, out Shader s)) found[name] = s = new Shader { name = name };
+                return s;
+            }
+        }
+        public static void WarmupAllShaders() { }
+    }
+
+    public sealed class ShaderVariantCollection : Object
+    {
+        public void WarmUp() { }
+    }
+
+    public class Material : Object
+    {
+        public Material(Shader shader) { name = shader != null ? shader.name : ""; }
+        public Texture mainTexture { get; set; }
+        public void SetTextureOffset(string name, Vector2 value) { }
+        public void SetTextureScale(string name, Vector2 value) { }
+    }
+
+    public class TextAsset : Object
+    {
+        readonly byte[] data;
+        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
+        public string text { get { return Encoding.UTF8.GetString(data); } }
+        public byte[] bytes { get { return data; } }
+    }
+
+    public sealed class AudioClip : Object
+    {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+        float[] data = new float[0];
+        public int samples { get; private set; }
+        public int channels { get; private set; } = 1;
+        public int frequency { get; private set; } = 44100;
+        public float length { get { return frequency > 0 ? (float)samples / frequency : 0f; } }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, data = new float[lengthSamples * channels] };
+        }
+        public bool GetData(float[] buffer, int offsetSamples)
+        {
+            for (int i = 0; i < buffer.Length; i++) { int j = offsetSamples * channels + i; buffer[i] = j < data.Length ? data[j] : 0f; }
+            return true;
+        }
+        public bool SetData(float[] buffer, int offsetSamples)
+        {
+            for (int i = 0; i < buffer.Length && offsetSamples * channels + i < data.Length; i++) data[offsetSamples * channels + i] = buffer[i];
+            return true;
+        }
+    }
+
+    public sealed class Font : Object
+    {
+        public delegate void FontTextureRebuildCallback();
+    }
+
+    public sealed class Mesh : Object
+    {
+        public Vector2[] uv { get; set; } = new Vector2[0];
+    }
+
+    public class RectOffset { }
+}

@@ -1,0 +1,128 @@
+// Stand-in for UnityEngine's device and renderer side, kept plain: Camera, Renderer, AudioSource, WebCamTexture
+// (no cameras), Microphone (no devices), Input (no touches), Gyroscope, Handheld, and the Android bridge classes
+// (no Android here: calls return defaults).
+using System;
+
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public delegate void CameraCallback(Camera cam);
+
+        public static Camera main
+        {
+            get
+            {
+                foreach (Object o in FindObjectsOfType(typeof(Camera)))
+                    if (((Camera)o).gameObject.tag == "MainCamera") return (Camera)o;
+                return null;
+            }
+        }
+        public float fieldOfView { get; set; } = 60f;
+        public RenderTexture targetTexture { get; set; }
+        public void Render() { }
+        public Ray ScreenPointToRay(Vector3 position) { return new Ray(transform.position, transform.rotation * new Vector3(0, 0, 1)); }
+    }
+
+    public class Renderer : Component
+    {
+        Material mat;
+        public Material material { get { return mat ?? (mat = new Material(Shader.Find("Standard"))); } set { mat = value; } }
+    }
+    public class MeshRenderer : Renderer { }
+    public class MeshFilter : Component
+    {
+        public Mesh mesh { get; set; } = new Mesh();
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public bool loop { get; set; }
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = clip != null; }
+        public void Stop() { isPlaying = false; }
+        public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
+    }
+
+    public struct WebCamDevice
+    {
+        public string name { get; internal set; }
+    }
+
+    public sealed class WebCamTexture : Texture
+    {
+        public static WebCamDevice[] devices { get { return new WebCamDevice[0]; } }
+        public string deviceName { get; set; } = "";
+        public bool isPlaying { get; private set; }
+        public WebCamTexture(int requestedWidth, int requestedHeight) { w = h = 16; }
+        public void Play() { }
+        public void Stop() { isPlaying = false; }
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight) { return new Color[Math.Max(0, blockWidth * blockHeight)]; }
+    }
+
+    public static class Microphone
+    {
+        public static string[] devices { get { return new string[0]; } }
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
+        public static void End(string deviceName) { }
+        public static bool IsRecording(string deviceName) { return false; }
+        public static int GetPosition(string deviceName) { return 0; }
+    }
+
+    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public struct Touch
+    {
+        public Vector2 position { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public class Gyroscope
+    {
+        public bool enabled { get; set; }
+        public float updateInterval { get; set; } = 0.0167f;
+        public Quaternion attitude { get { return new Quaternion(0, 0, 0, 1); } }
+    }
+
+    public static class Input
+    {
+        static readonly Gyroscope gyroField = new Gyroscope();
+        public static Gyroscope gyro { get { return gyroField; } }
+        public static int touchCount { get { return 0; } }
+        public static Vector3 mousePosition { get { return new Vector3(0, 0, 0); } }
+        public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
+        public static float GetAxis(string axisName) { return 0f; }
+    }
+
+    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public static class Handheld
+    {
+        public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode)
+        {
+            Debug.Print("[PlayFullScreenMovie] " + path);
+            return true;
+        }
+    }
+
+    // No Android here: the bridge objects exist, their calls do nothing and return defaults.
+    public class AndroidJavaObject : IDisposable
+    {
+        public AndroidJavaObject(string className, params object[] args) { }
+        public void Call(string methodName, params object[] args) { }
+        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public void CallStatic(string methodName, params object[] args) { }
+        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+        public T Get<T>(string fieldName) { return default(T); }
+        public T GetStatic<T>(string fieldName) { return default(T); }
+        public void Dispose() { }
+    }
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+    public class AndroidJavaProxy
+    {
+        public AndroidJavaProxy(string javaInterface) { }
+    }
+}

@@ -1,0 +1,1 @@
+function Main() print("book 021611 Main") end
