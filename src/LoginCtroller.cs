@@ -285,7 +285,7 @@ public class LoginCtroller : MonoBehaviour {
         }
         else
         {
-            url = "https://login.obnotra.example:8992";
+            url = StaticConst.ServerAddress("https://login.obnotra.example:8992");
         }
 
         if (urlInt == 0) //修改
@@ -310,7 +310,7 @@ public class LoginCtroller : MonoBehaviour {
 
         if (urlInt == 4)
         {
-            url = "http://login.welderex.example:9102/login.do?";
+            url = StaticConst.ServerAddress("http://login.welderex.example:9102/login.do?");
         }
 
         return url;

@@ -47,8 +47,8 @@ public class MonoEvent : MonoBehaviour
             onCollisionEnter = luaComponent["OnCollisionEnter"] as LuaFunction;
             onCollisionExit = luaComponent["OnCollisionExit"] as LuaFunction;
             onCollisionStay = luaComponent["OnCollisionStay"] as LuaFunction;
-            // LateUpdate and FixedUpdate are never looked up here, so those two callbacks stay
-            // silent even if the table defines them.
+            LuaLateUpdate = luaComponent["LateUpdate"] as LuaFunction;
+            LuaFixedUpdate = luaComponent["FixedUpdate"] as LuaFunction;
             LuaOnApplicationPause = luaComponent["OnApplicationPause"] as LuaFunction;
             LuaOnApplicationQuit = luaComponent["OnApplicationQuit"] as LuaFunction;
         }

@@ -1,5 +1,6 @@
 using System;
 using Assets.Scripts.Common.Manager;
+using Asset = Assets.Scripts.Common.Manager.Asset;
 using LuaInterface;
 
 /// <summary>

@@ -219,7 +219,7 @@ public static class StaticConst
                     return data;
                 }
             }
-            return "https://login.example:8992";
+            return ServerAddress("https://login.example:8992");
         }
     }
 
@@ -286,7 +286,7 @@ public static class StaticConst
         {
             // The default hosts already end with "/", so only the language folder and platform are
             // appended.
-            var url = "http://updatecdn.example/update/pocketvehicle/";
+            var url = ServerAddress("http://updatecdn.example/update/pocketvehicle/");
             if (bornInMain)
             {
                 return url + "cn/" + PlatformName;
@@ -295,13 +295,28 @@ public static class StaticConst
         }
 
         {
-            var url = "http://updatecloudfront.example/update/pocketvehicle/";
+            var url = ServerAddress("http://updatecloudfront.example/update/pocketvehicle/");
             if (bornInMain)
             {
                 return url + "cn/" + PlatformName;
             }
             return url + "en/" + PlatformName;
         }
+    }
+
+    /// <summary>
+    /// The setting GAME_SERVER (e.g. "http://127.0.0.1:8990"), when set, takes the place of the
+    /// scheme, host and port of an address the code names; the path and query stay. Unset: url.
+    /// </summary>
+    public static string ServerAddress(string url)
+    {
+        string server = Environment.GetEnvironmentVariable("GAME_SERVER");
+        if (string.IsNullOrEmpty(server))
+        {
+            return url;
+        }
+        int slash = url.IndexOf('/', url.IndexOf("://") + 3);
+        return server.TrimEnd('/') + (slash < 0 ? string.Empty : url.Substring(slash));
     }
 
     private static string _preAssetRoot;

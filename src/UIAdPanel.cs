@@ -75,7 +75,7 @@ public class UIAdPanel : UIBase<UIAdPanel>
                  case StaticDatas.State.ShouldUpdateApp:
                     UGUIManager.ShowDoubleMessage(string.Empty, ExtendCSharp.GetTerm("force_upgradeapp"),delegate 
                     {
-                        ExtendCSharp.SetApplicationQuitAction(ExtendCSharp.ApplicationQuitEnum.UpgradeAPP,StaticDatas.Data.GetAPPURL());
+                        ExtendCSharp.SetApplicationQuitAction(ExtendCSharp.ApplicationQuitEnum.UpgradeAPP,nft.GetAPPURL());
                         Application.Quit();
                     } , ValidateBaseResource);
                     break;

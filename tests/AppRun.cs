@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +39,15 @@ public static class AppRun
     /// </summary>
     public static string Player(string data, string commands, params string[] args)
     {
+        return Player(data, null, new[] { ((string)null, commands) }, args);
+    }
+
+    /// <summary>
+    /// The player with these environment variables (e.g. GAME_SERVER). Each step waits until the
+    /// output holds its text (none: at once), then sends its commands; the last step should quit.
+    /// </summary>
+    public static string Player(string data, IDictionary<string, string> env, (string Until, string Commands)[] steps, params string[] args)
+    {
         var info = new ProcessStartInfo("dotnet")
         {
             RedirectStandardInput = true,
@@ -52,14 +64,56 @@ public static class AppRun
         {
             info.ArgumentList.Add(arg);
         }
+        foreach (KeyValuePair<string, string> variable in env ?? new Dictionary<string, string>())
+        {
+            info.Environment[variable.Key] = variable.Value;
+        }
+        var output = new StringBuilder();
+        Func<string> printed = () => { lock (output) return output.ToString(); };
+        DataReceivedEventHandler print = (sender, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
         using (Process process = Process.Start(info))
         {
-            var error = process.StandardError.ReadToEndAsync();
-            process.StandardInput.Write(commands);
-            process.StandardInput.Close();
-            string output = process.StandardOutput.ReadToEnd();
-            Assert.True(process.WaitForExit(120000), "the player did not end");
-            return output + error.Result;
+            try
+            {
+                process.OutputDataReceived += print;
+                process.ErrorDataReceived += print;
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                foreach ((string until, string commands) in steps)
+                {
+                    Assert.True(until == null || Within(60, () => printed().Contains(until)), "no \"" + until + "\" in:\n" + printed());
+                    process.StandardInput.Write(commands);
+                    process.StandardInput.Flush();
+                }
+                process.StandardInput.Close();
+                Assert.True(process.WaitForExit(120000), "the player did not end:\n" + printed());
+                process.WaitForExit();
+                return printed();
+            }
+            finally
+            {
+                if (!process.HasExited)
+                {
+                    process.Kill();
+                }
+            }
         }
+    }
+
+    /// <summary>
+    /// Polls the condition until it holds or the seconds have passed.
+    /// </summary>
+    public static bool Within(double seconds, Func<bool> condition)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+        while (!condition())
+        {
+            if (DateTime.UtcNow > end)
+            {
+                return false;
+            }
+            Thread.Sleep(50);
+        }
+        return true;
     }
 }

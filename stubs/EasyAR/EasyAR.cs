@@ -1,6 +1,7 @@
 // Stand-in for the EasyAR SDK (AR camera and tracking; a device and native vision SDK): ARBuilder finds the
 // CameraDeviceBehaviour in the scene (null when there is none); the camera device takes its settings and
-// its capture calls report success, but no frame is ever captured.
+// its capture calls report success, but no frame is ever captured. Also the types that tolua's
+// DelegateFactory names in the delegates it builds from Lua functions (Target, Frame, the behaviours).
 using UnityEngine;
 
 namespace EasyAR
@@ -52,5 +53,33 @@ namespace EasyAR
         {
             get { return Object.FindObjectOfType<CameraDeviceBehaviour>(); }
         }
+    }
+
+    public class Target
+    {
+    }
+
+    public class Frame
+    {
+    }
+
+    public class DeviceAbstractBehaviour : MonoBehaviour
+    {
+    }
+
+    public class DeviceUserAbstractBehaviour : MonoBehaviour
+    {
+    }
+
+    public class ImageTrackerBaseBehaviour : DeviceUserAbstractBehaviour
+    {
+    }
+
+    public class ImageTargetBaseBehaviour : MonoBehaviour
+    {
+    }
+
+    public class AugmenterBaseBehaviour : MonoBehaviour
+    {
     }
 }

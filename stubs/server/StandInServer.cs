@@ -18,7 +18,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.BZip2;
 using ICSharpCode.SharpZipLib.Zip;
-using ProtoBuf;
+using Assets.Scripts.Common.Manager.Asset;
 
 namespace Server
 {
@@ -50,6 +50,11 @@ namespace Server
         /// user to update the app.
         /// </summary>
         public int AppCode = 2;
+
+        /// <summary>
+        /// Served names (see Packages) answered with 404 instead, e.g. to make a download fail.
+        /// </summary>
+        public readonly HashSet<string> Withheld = new HashSet<string>();
 
         /// <summary>
         /// One line per request: "GET /path 200".
@@ -156,7 +161,7 @@ namespace Server
             }
             else
             {
-                body = _packages.Where(p => path.EndsWith("/" + p.Key)).Select(p => p.Value).FirstOrDefault();
+                body = _packages.Where(p => path.EndsWith("/" + p.Key) && !Withheld.Contains(p.Key)).Select(p => p.Value).FirstOrDefault();
                 if (body == null)
                 {
                     status = 404;
@@ -228,7 +233,7 @@ namespace Server
 
             // The base package unzips into <data>/zhaozhao/zhaozhao/: the zhaozhao project's lists.
             byte[] basePackage = Zip(zhaozhao.Subs.Select(s => new KeyValuePair<string, byte[]>("zhaozhao_" + s.ID + ".bytes", FileList("zhaozhao", s))).ToList());
-            string baseHash = Crc32(basePackage);
+            string baseHash = CRC32.GetBytesCRC32(basePackage);
 
             Dictionary<string, byte[]> packages = new Dictionary<string, byte[]>();
             packages["base_" + Code + "_" + basePackage.Length + "_" + baseHash + ".nz"] = basePackage;
@@ -310,9 +315,9 @@ namespace Server
             VersionFileInfoBundle bundle = new VersionFileInfoBundle { Project = project, Sub = sub.ID, Data = new Dictionary<string, VersionFileInfo>() };
             foreach (KeyValuePair<string, byte[]> file in sub.Files)
             {
-                bundle.Data[file.Key] = new VersionFileInfo { Hash = Crc32(file.Value), Length = file.Value.Length, Flag = false };
+                bundle.Data[file.Key] = new VersionFileInfo { Hash = CRC32.GetBytesCRC32(file.Value), Length = file.Value.Length, Flag = false };
             }
-            return ToBytes(bundle);
+            return bundle.ToBytes();
         }
 
         /// <summary>
@@ -321,7 +326,7 @@ namespace Server
         /// </summary>
         private static byte[] DataBytes(string dir)
         {
-            Info2 info = new Info2();
+            Info2 info = new Info2 { I1 = new List<string>(), T2 = new List<byte[]>() };
             if (Directory.Exists(dir))
             {
                 foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
@@ -330,19 +335,7 @@ namespace Server
                     info.T2.Add(BZip(File.ReadAllBytes(file)));
                 }
             }
-            return ToBytes(info);
-        }
-
-        /// <summary>
-        /// The app's stored form (ExtendCSharp.ToBytes): protobuf, then BZip2 at block size 3.
-        /// </summary>
-        private static byte[] ToBytes<T>(T value)
-        {
-            using (MemoryStream ms = new MemoryStream())
-            {
-                Serializer.Serialize(ms, value);
-                return BZip(ms.ToArray());
-            }
+            return info.ToBytes();
         }
 
         private static byte[] BZip(byte[] data)
@@ -353,35 +346,6 @@ namespace Server
                 BZip2.Compress(input, output, false, 3);
                 return output.ToArray();
             }
-        }
-
-        private static uint[] _crcTable;
-
-        /// <summary>
-        /// CRC-32 (0xEDB88320) as eight upper-case hex digits, the form the app's CRC32 gives.
-        /// </summary>
-        public static string Crc32(byte[] data)
-        {
-            if (_crcTable == null)
-            {
-                uint[] table = new uint[256];
-                for (uint i = 0; i < 256; i++)
-                {
-                    uint c = i;
-                    for (int k = 0; k < 8; k++)
-                    {
-                        c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
-                    }
-                    table[i] = c;
-                }
-                _crcTable = table;
-            }
-            uint crc = 0xFFFFFFFF;
-            foreach (byte b in data)
-            {
-                crc = _crcTable[(crc ^ b) & 0xFF] ^ (crc >> 8);
-            }
-            return (crc ^ 0xFFFFFFFF).ToString("X8");
         }
 
         /// <summary>
@@ -500,48 +464,6 @@ namespace Server
         }
     }
 
-    // The app's stored forms (same protobuf tags as src/VersionFileInfoBundle.cs and
-    // src/Assets/Scripts/Common/Manager/Asset/Info.cs).
-
-    [ProtoContract]
-    public class VersionFileInfoBundle
-    {
-        [ProtoMember(1)]
-        public string Project;
-
-        [ProtoMember(2)]
-        public string Sub;
-
-        [ProtoMember(3)]
-        public Dictionary<string, VersionFileInfo> Data;
-
-        [ProtoMember(4)]
-        public Dictionary<string, Dictionary<string, VersionFileInfo>> LangData;
-    }
-
-    [ProtoContract]
-    public class VersionFileInfo
-    {
-        [ProtoMember(1)]
-        public string Hash;
-
-        [ProtoMember(2)]
-        public long Length;
-
-        [ProtoMember(3)]
-        public bool Flag;
-    }
-
-    [ProtoContract]
-    public class Info2
-    {
-        [ProtoMember(1)]
-        public List<string> I1 = new List<string>();
-
-        [ProtoMember(2)]
-        public List<byte[]> T2 = new List<byte[]>();
-    }
-
     public static class Program
     {
         public static int Main(string[] args)
@@ -559,8 +481,9 @@ namespace Server
                     case "--flag": server.Flag = value; break;
                     case "--code": server.Code = int.Parse(value); break;
                     case "--app-code": server.AppCode = int.Parse(value); break;
+                    case "--withhold": server.Withheld.Add(value); break;
                     default:
-                        Console.Error.WriteLine("usage: Server [--port N] [--content DIR] [--flag cn|en] [--code N] [--app-code N]");
+                        Console.Error.WriteLine("usage: Server [--port N] [--content DIR] [--flag cn|en] [--code N] [--app-code N] [--withhold NAME]");
                         return 2;
                 }
             }

@@ -32,6 +32,8 @@ namespace Assets.Scripts.Common
 		/// </summary>
 		private void StartUp()
 		{
+			Lua.AddSearchPath(StaticConst.ResourcePath + "/lua");
+			Lua.DoFile("Main.lua");
 			LuaFunction function = Lua.GetFunction("Main", true);
 			function.Call();
 			function.Dispose();
