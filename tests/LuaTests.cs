@@ -189,3 +189,26 @@ function Counts() return com.LuaComponent.n, ev.LuaComponent.late, ev.LuaCompone
         Assert.Equal(CRC32.GetBytesCRC32(Encoding.UTF8.GetBytes("hello")), r[0]);
     }
 }
+
+[Collection("fresh start")]
+public class ServedBookTests
+{
+    readonly FreshStart _start;
+
+    public ServedBookTests(FreshStart start)
+    {
+        _start = start;
+    }
+
+    [Fact]
+    public void TheServedBooksMainReachesCSharpThroughTheWrapsFromTheStart()
+    {
+        string output = AppRun.Player(_start.Data, FreshStart.Setting(_start.Server), new[] { ("download end", "quit\n") });
+
+        string main = output.Substring(output.IndexOf(FreshStart.EntersTheBook));
+        Assert.Contains("version table: MiniAppBundleCode 2, 2 projects", main);
+        Assert.Contains("profile: device " + File.ReadAllText(Path.Combine(_start.Data, "deviceid.txt")).Trim() + ", book 021611 NotActivated", main);
+        Assert.Contains("LuaCom Update 3", main);
+        Assert.Contains("download 100% of 0 bytes", main);
+    }
+}
