@@ -154,27 +154,9 @@ namespace FMOD.Studio
     }
 
     /// <summary>A handle to a native Studio object. Handles are equal when their raw values are equal.</summary>
-    public class HandleBase
+    public class HandleBase : FMOD.HandleBase
     {
-        protected IntPtr rawPtr;
-
-        public HandleBase(IntPtr newPtr)
-        {
-            rawPtr = newPtr;
-        }
-
-        protected static IntPtr NextRaw() { return FMOD.HandleBase.NextRaw(); }
-
-        public override bool Equals(object obj) { var p = obj as HandleBase; return (object)p != null && rawPtr == p.rawPtr; }
-        public override int GetHashCode() { return rawPtr.GetHashCode(); }
-
-        public static bool operator ==(HandleBase a, HandleBase b)
-        {
-            if ((object)a == null || (object)b == null) return (object)a == (object)b;
-            return a.rawPtr == b.rawPtr;
-        }
-
-        public static bool operator !=(HandleBase a, HandleBase b) { return !(a == b); }
+        public HandleBase(IntPtr newPtr) : base(newPtr) { }
     }
 
     public class System : HandleBase
