@@ -110,13 +110,13 @@ public static class Commands
         switch (parts[0])
         {
             case "click":
-                Press(Find(parts, 2), 0f);
+                Press(Find(parts), 0f);
                 break;
             case "press":
-                Press(Find(parts, 3), parts.Length > 2 ? ParseFloat(parts[2]) : 1f);
+                Press(Find(parts), parts.Length > 2 ? ParseFloat(parts[2]) : 1f);
                 break;
             case "type":
-                Type(Find(parts, 2), parts.Length > 2 ? parts[2] : string.Empty);
+                Type(Find(parts), parts.Length > 2 ? parts[2] : string.Empty);
                 break;
             case "wait":
                 EngineLoop.Run(parts.Length > 1 ? ParseFloat(parts[1]) : 1f);
@@ -138,7 +138,7 @@ public static class Commands
         return float.Parse(value, CultureInfo.InvariantCulture);
     }
 
-    static GameObject Find(string[] parts, int count)
+    static GameObject Find(string[] parts)
     {
         if (parts.Length < 2)
         {
