@@ -36,7 +36,6 @@ public static class Program
             }
         }
 
-        Directory.CreateDirectory(data);
         EngineLoop.Configure(Path.GetFullPath(data), reachability, step);
         FirstScene.Load();
 
@@ -95,7 +94,7 @@ public static class FirstScene
 
 /// <summary>
 /// The player's commands. A PATH names an active object under the UI root by the end of its path,
-/// names joined by '/' with the "#id" suffixes the panels add left out, e.g. "uipanelmessagebox/core/ok";
+/// names joined by '/' with the "#id" suffixes the panels add left out, e.g. "uipanelmessagebox.bytes/double/double/btn_ok";
 /// where several match, the last drawn one is taken.
 /// </summary>
 public static class Commands

@@ -15,14 +15,9 @@ namespace LuaFramework
         /// </summary>
         public static Type GetType(string classname)
         {
-            Type type = Type.GetType(classname);
-            if (type != null)
-            {
-                return type;
-            }
             foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                type = assembly.GetType(classname);
+                Type type = assembly.GetType(classname);
                 if (type != null)
                 {
                     return type;

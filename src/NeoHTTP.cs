@@ -63,8 +63,8 @@ public class NeoHTTP
     /// ValidateInfo the file must have its Length and, when Hash is set, its CRC32
     /// (CRC32.GetFileCRC32, compared ignoring case). progress gets (id, bytes done, bytes in all);
     /// end gets (id, true, the temporary file's path), the caller then owns the file, or
-    /// (id, false, error text), the file already deleted. str is not read: the only caller
-    /// (NeoDownload) passes null.
+    /// (id, false, error text), the file already deleted. str is not read: its callers
+    /// (NeoDownload, the Lua wrap) pass null or a value nothing defines.
     /// </summary>
     public string RequestRaw(string root, string name, string str, NeoHTTPRequest.ValidateInfo validateInfo, StringIntIntDelegate progress, StringBoolStringDelegate end)
     {
@@ -79,7 +79,7 @@ public class NeoHTTP
             {
                 total = validateInfo.Length;
             }
-            job.Total = (int)Math.Max(total, 0);
+            job.Request.SetTotalLocalSize((int)Math.Max(total, 0));
             using (Stream input = response.GetResponseStream())
             using (FileStream output = File.Create(job.TempPath))
             {
@@ -92,7 +92,7 @@ public class NeoHTTP
                         throw new OperationCanceledException("aborted");
                     }
                     output.Write(buffer, 0, count);
-                    job.Current += count;
+                    job.Request.IncreaseLocalSize(count);
                 }
             }
             if (validateInfo != null)
@@ -230,16 +230,21 @@ public class NeoHTTP
                 yield break;
             }
             bool done = job.Done;
-            int current = job.Current;
+            int current = job.Request.LocalSize;
             if (progress != null && current != reported)
             {
                 reported = current;
-                progress(job.Id, current, job.Total);
+                progress(job.Id, current, job.Request.TotalLocalSize);
             }
             if (done)
             {
                 break;
             }
+        }
+        // The progress callback may have aborted it.
+        if (job.Aborted)
+        {
+            yield break;
         }
         _jobs.Remove(job.Id);
         if (end != null)
@@ -252,8 +257,6 @@ public class NeoHTTP
     {
         public readonly NeoHTTPRequest Request;
         public string TempPath;
-        public volatile int Current;
-        public volatile int Total;
         public volatile bool Aborted;
         public volatile bool Done;
         public bool Ok;

@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// Work on worker threads, and a queue of actions run on the main thread. Init (on the main
-/// thread) makes the "PumpsLow" object whose Update drains the queue, one frame at a time.
+/// thread) makes the "PumpsLow" object whose Update drains the queue each frame.
 /// </summary>
 public class PumpsLow : Singleton<PumpsLow>
 {

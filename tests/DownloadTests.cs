@@ -52,7 +52,9 @@ public class DownloadTests
         string data = AppRun.Engine(0f);
         string name = "pocketvehicle/021611_1/book.nz";
         byte[] package = _start.Server.Packages[name];
-        string crc = CRC32.GetBytesCRC32(package);
+        var sum = new ICSharpCode.SharpZipLib.Checksum.Crc32();
+        sum.Update(package);
+        string crc = sum.Value.ToString("X8");
         var ends = new Dictionary<string, (bool Ok, string Result)>();
         var http = new NeoHTTP();
         foreach ((string label, int length, string hash) in new[] { ("right", package.Length, crc), ("size", package.Length + 1, crc), ("crc", package.Length, "00000000") })

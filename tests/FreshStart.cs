@@ -7,8 +7,8 @@ using Xunit;
 
 /// <summary>
 /// The program's start from a fresh data folder against the stand-in server (GAME_SERVER), run to
-/// the book, then a second start on the same folder. The job tests read what they printed, asked
-/// the server for and left in the data folder.
+/// the book, then a second start on the same folder, run until the book's Lua has done its Main. The
+/// job tests read what they printed, asked the server for and left in the data folder.
 /// </summary>
 public class FreshStart : IDisposable
 {
@@ -24,7 +24,7 @@ public class FreshStart : IDisposable
         Server.Start(0);
         First = ToTheBook(Server, Data);
         FirstRequests = Server.Requests.ToArray();
-        Second = ToTheBook(Server, Data);
+        Second = AppRun.Player(Data, Setting(Server), new[] { (BooksMainDone, "quit\n") });
         SecondRequests = Server.Requests.Skip(FirstRequests.Length).ToArray();
     }
 
@@ -37,6 +37,11 @@ public class FreshStart : IDisposable
     /// What SwithScene.Goto prints as it enters the book.
     /// </summary>
     public const string EntersTheBook = "[Start]-----------------\npocketvehicle->021611\n";
+
+    /// <summary>
+    /// What the served book's Main.lua prints last, when the download it starts ends.
+    /// </summary>
+    public const string BooksMainDone = "download end";
 
     /// <summary>
     /// Runs the player (after the steps) until it enters the book, then quits it.

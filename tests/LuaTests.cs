@@ -203,9 +203,8 @@ public class ServedBookTests
     [Fact]
     public void TheServedBooksMainReachesCSharpThroughTheWrapsFromTheStart()
     {
-        string output = AppRun.Player(_start.Data, FreshStart.Setting(_start.Server), new[] { ("download end", "quit\n") });
+        string main = _start.Second.Substring(_start.Second.IndexOf(FreshStart.EntersTheBook));
 
-        string main = output.Substring(output.IndexOf(FreshStart.EntersTheBook));
         Assert.Contains("version table: MiniAppBundleCode 2, 2 projects", main);
         Assert.Contains("profile: device " + File.ReadAllText(Path.Combine(_start.Data, "deviceid.txt")).Trim() + ", book 021611 NotActivated", main);
         Assert.Contains("LuaCom Update 3", main);

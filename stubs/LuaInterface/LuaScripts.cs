@@ -139,7 +139,7 @@ local function setpath(p)
 end
 
 -- Value types that go by value as Lua tables: Vector2/3/4, Quaternion, Color.
-local sqrt, acos, sin, cos, rad, deg, min, max, format = math.sqrt, math.acos, math.sin, math.cos, math.rad, math.deg, math.min, math.max, string.format
+local format = string.format
 
 local function valuetype(id, names, consts, last)
     local n = #names
@@ -177,74 +177,11 @@ local function valuetype(id, names, consts, last)
     return T, new, names
 end
 
-local function arith(T, new, names, scalarOnly)
-    local n = #names
-    local function map(a, b, f)
-        local r = {}
-        for i = 1, n do
-            local k = names[i]
-            r[i] = f(type(a) == 'number' and a or a[k], type(b) == 'number' and b or b[k])
-        end
-        return new(table.unpack(r, 1, n))
-    end
-    T.__add = function(a, b) return map(a, b, function(x, y) return x + y end) end
-    T.__sub = function(a, b) return map(a, b, function(x, y) return x - y end) end
-    T.__mul = function(a, b)
-        if scalarOnly and type(a) ~= 'number' and type(b) ~= 'number' then error('vector * vector is not defined', 2) end
-        return map(a, b, function(x, y) return x * y end)
-    end
-    T.__div = function(a, b) return map(a, b, function(x, y) return x / y end) end
-    T.__unm = function(a) return map(a, -1, function(x, y) return x * y end) end
-    function T.Dot(a, b)
-        local s = 0
-        for i = 1, n do s = s + a[names[i]] * b[names[i]] end
-        return s
-    end
-    function T.Magnitude(a) return sqrt(T.Dot(a, a)) end
-    function T.SqrMagnitude(a) return T.Dot(a, a) end
-    function T.Normalize(a)
-        local m = T.Magnitude(a)
-        if m > 1e-5 then return a / m end
-        return new()
-    end
-    function T.Distance(a, b) return T.Magnitude(a - b) end
-    function T.Lerp(a, b, t)
-        t = min(max(t, 0), 1)
-        return a + (b - a) * t
-    end
-end
-
-local Vector2, new2 = valuetype(1, { 'x', 'y' }, { zero = { 0, 0 }, one = { 1, 1 }, up = { 0, 1 }, down = { 0, -1 }, left = { -1, 0 }, right = { 1, 0 } })
-arith(Vector2, new2, { 'x', 'y' }, true)
-local Vector3, new3 = valuetype(2, { 'x', 'y', 'z' }, { zero = { 0, 0, 0 }, one = { 1, 1, 1 }, up = { 0, 1, 0 }, down = { 0, -1, 0 },
-    left = { -1, 0, 0 }, right = { 1, 0, 0 }, forward = { 0, 0, 1 }, back = { 0, 0, -1 } })
-arith(Vector3, new3, { 'x', 'y', 'z' }, true)
-function Vector3.Cross(a, b)
-    return new3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x)
-end
-local Vector4, new4 = valuetype(3, { 'x', 'y', 'z', 'w' }, { zero = { 0, 0, 0, 0 }, one = { 1, 1, 1, 1 } })
-arith(Vector4, new4, { 'x', 'y', 'z', 'w' }, true)
-local Color, newc = valuetype(5, { 'r', 'g', 'b', 'a' }, { red = { 1, 0, 0, 1 }, green = { 0, 1, 0, 1 }, blue = { 0, 0, 1, 1 },
-    white = { 1, 1, 1, 1 }, black = { 0, 0, 0, 1 }, yellow = { 1, 0.92156863, 0.015686275, 1 }, cyan = { 0, 1, 1, 1 },
-    magenta = { 1, 0, 1, 1 }, gray = { 0.5, 0.5, 0.5, 1 }, grey = { 0.5, 0.5, 0.5, 1 }, clear = { 0, 0, 0, 0 } }, 1)
-arith(Color, newc, { 'r', 'g', 'b', 'a' }, false)
-local Quaternion, newq = valuetype(4, { 'x', 'y', 'z', 'w' }, { identity = { 0, 0, 0, 1 } }, 1)
-function Quaternion.Euler(x, y, z)
-    if type(x) == 'table' then x, y, z = x.x, x.y, x.z end
-    x, y, z = rad(x) * 0.5, rad(y) * 0.5, rad(z) * 0.5
-    local sx, cx, sy, cy, sz, cz = sin(x), cos(x), sin(y), cos(y), sin(z), cos(z)
-    return newq(cy * sx * cz + sy * cx * sz, sy * cx * cz - cy * sx * sz, cy * cx * sz - sy * sx * cz, cy * cx * cz + sy * sx * sz)
-end
-function Quaternion.__mul(a, b)
-    if getmetatable(b) == Vector3 then
-        local x, y, z, w = a.x, a.y, a.z, a.w
-        local tx, ty, tz = 2 * (y * b.z - z * b.y), 2 * (z * b.x - x * b.z), 2 * (x * b.y - y * b.x)
-        return new3(b.x + w * tx + y * tz - z * ty, b.y + w * ty + z * tx - x * tz, b.z + w * tz + x * ty - y * tx)
-    end
-    return newq(a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y, a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
-        a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x, a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z)
-end
-function Quaternion.Inverse(a) return newq(-a.x, -a.y, -a.z, a.w) end
+local Vector2 = valuetype(1, { 'x', 'y' }, { zero = { 0, 0 }, one = { 1, 1 } })
+local Vector3 = valuetype(2, { 'x', 'y', 'z' }, { zero = { 0, 0, 0 }, one = { 1, 1, 1 } })
+local Vector4 = valuetype(3, { 'x', 'y', 'z', 'w' }, { zero = { 0, 0, 0, 0 }, one = { 1, 1, 1, 1 } })
+local Color = valuetype(5, { 'r', 'g', 'b', 'a' }, { white = { 1, 1, 1, 1 }, black = { 0, 0, 0, 1 }, clear = { 0, 0, 0, 0 } }, 1)
+local Quaternion = valuetype(4, { 'x', 'y', 'z', 'w' }, { identity = { 0, 0, 0, 1 } }, 1)
 
 _G.Vector2, _G.Vector3, _G.Vector4, _G.Quaternion, _G.Color = Vector2, Vector3, Vector4, Quaternion, Color
 

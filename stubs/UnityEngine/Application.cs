@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Application, Time, Screen, SystemInfo and Debug: an Android device whose folders sit
-// under the data folder given to EngineLoop.Configure; Debug prints to the console.
+// Stand-in for UnityEngine.Application, Time, Screen, SystemInfo and Debug: an Android device. persistentDataPath,
+// temporaryCachePath (cache/) and dataPath (data/) sit under the data folder given to EngineLoop.Configure;
+// streamingAssetsPath is the StreamingAssets folder beside the program. Debug prints to the console.
 using System;
 using System.Globalization;
 using System.IO;
@@ -18,7 +19,6 @@ namespace UnityEngine
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return true; } }
         public static int targetFrameRate { get; set; } = -1;
         public static SystemLanguage systemLanguage { get; private set; } = SystemLanguage.English;
 
@@ -37,14 +37,14 @@ namespace UnityEngine
             SystemInfo.Configure(data);
         }
 
+        // The culture's language by its English name; no culture set counts as English, a language the enum lacks is Unknown.
         static SystemLanguage Language(CultureInfo c)
         {
             if (c.TwoLetterISOLanguageName == "zh")
                 return c.Name.Contains("Hant") || c.Name.EndsWith("TW") || c.Name.EndsWith("HK") || c.Name.EndsWith("MO") ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
             while (!c.IsNeutralCulture && !c.Equals(CultureInfo.InvariantCulture)) c = c.Parent;
-            if (c.TwoLetterISOLanguageName == "hu") return SystemLanguage.Hungarian;
-            if (c.TwoLetterISOLanguageName == "id") return SystemLanguage.Indonesian;
-            return Enum.TryParse(c.EnglishName, out SystemLanguage l) ? l : SystemLanguage.English;
+            if (c.Equals(CultureInfo.InvariantCulture)) return SystemLanguage.English;
+            return Enum.TryParse(c.EnglishName, out SystemLanguage l) ? l : SystemLanguage.Unknown;
         }
 
         public static void Quit() { EngineLoop.Quit(); }
@@ -56,10 +56,7 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float unscaledTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
         static double start;
         static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
@@ -68,9 +65,8 @@ namespace UnityEngine
         internal static void Reset()
         {
             start = clock.Elapsed.TotalSeconds;
-            time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
+            time = deltaTime = 0f;
             frameCount = 0;
-            timeScale = 1f;
             fixedDeltaTime = 0.02f;
         }
     }
@@ -81,14 +77,13 @@ namespace UnityEngine
         public static int width { get { return Landscape ? 1920 : 1080; } }
         public static int height { get { return Landscape ? 1080 : 1920; } }
         static bool Landscape { get { return orient == ScreenOrientation.LandscapeLeft || orient == ScreenOrientation.LandscapeRight; } }
-        public static ScreenOrientation orientation { get { return orient; } set { if (value != ScreenOrientation.AutoRotation) orient = value; } }
-        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+        public static ScreenOrientation orientation { get { return orient; } set { orient = value; } }
+        public static int sleepTimeout { get; set; }   // 0: the system's setting
     }
 
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     public static class SystemInfo
@@ -119,7 +114,7 @@ namespace UnityEngine
         static void Write(LogType type, object message)
         {
             string text = message == null ? "Null" : message.ToString();
-            string prefix = type == LogType.Error ? "[Error] " : type == LogType.Warning ? "[Warning] " : type == LogType.Exception ? "[Exception] " : type == LogType.Assert ? "[Assert] " : "";
+            string prefix = type == LogType.Error ? "[Error] " : type == LogType.Warning ? "[Warning] " : type == LogType.Exception ? "[Exception] " : "";
             Print(prefix + text);
         }
 
@@ -127,8 +122,6 @@ namespace UnityEngine
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
     }
 
     public class UnityException : Exception
@@ -136,20 +129,11 @@ namespace UnityEngine
         public UnityException(string message) : base(message) { }
     }
 
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+    public enum LogType { Error, Warning, Log, Exception }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16
-    }
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
-    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
-    public enum SystemLanguage
-    {
-        Afrikaans = 0, Arabic = 1, Basque = 2, Belarusian = 3, Bulgarian = 4, Catalan = 5, Chinese = 6, Czech = 7, Danish = 8, Dutch = 9,
-        English = 10, Estonian = 11, Faroese = 12, Finnish = 13, French = 14, German = 15, Greek = 16, Hebrew = 17, Hungarian = 18, Hugarian = 18,
-        Icelandic = 19, Indonesian = 20, Italian = 21, Japanese = 22, Korean = 23, Latvian = 24, Lithuanian = 25, Norwegian = 26, Polish = 27,
-        Portuguese = 28, Romanian = 29, Russian = 30, SerboCroatian = 31, Slovak = 32, Slovenian = 33, Spanish = 34, Swedish = 35, Thai = 36,
-        Turkish = 37, Ukrainian = 38, Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42
-    }
+    public enum RuntimePlatform { Android, IPhonePlayer }
+    public enum DeviceType { Handheld }
+    public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight }
+    /// The app reads the name (ToString) and knows these languages; any other is Unknown to it.
+    public enum SystemLanguage { English, Korean, Japanese, Spanish, French, German, Russian, ChineseSimplified, ChineseTraditional, Unknown }
 }

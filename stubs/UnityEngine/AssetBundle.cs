@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.AssetBundle, Resources and their requests. Unity's asset formats can't be read here:
-// a bundle file that exists loads and gives blank placeholder assets of the asked type, named after the asset
-// (an untyped load gives a Texture2D when the bundle's bytes are a PNG/JPEG, else a prefab GameObject); a missing
-// file gives null. Resources.Load of any path gives a placeholder. A placeholder GameObject is "lenient".
+// a bundle file that exists loads and gives blank placeholder assets named after the asset: an untyped load gives
+// a Texture2D when the bundle's bytes are a PNG/JPEG, else a prefab GameObject; a typed load a new object of that
+// type. A missing file gives null. Resources.Load of any path gives a placeholder prefab. A placeholder GameObject
+// is "lenient".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,29 +13,19 @@ namespace UnityEngine
     {
         readonly List<Object> assets = new List<Object>();
         byte[] data;
-        string path;
-
-        byte[] Data
-        {
-            get
-            {
-                if (data == null && path != null) try { data = File.ReadAllBytes(path); } catch { data = new byte[0]; }
-                return data ?? new byte[0];
-            }
-        }
 
         public static AssetBundle LoadFromFile(string path)
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
             {
-                Debug.LogError("Unable to open archive file: " + path);
+                Debug.LogError("AssetBundle.LoadFromFile: no file at " + path);
                 return null;
             }
-            return new AssetBundle { path = path, name = Path.GetFileName(path) };
+            return new AssetBundle { data = File.ReadAllBytes(path), name = Path.GetFileName(path) };
         }
         public static AssetBundle LoadFromMemory(byte[] binary)
         {
-            if (binary == null || binary.Length == 0) { Debug.LogError("Failed to decompress data for the AssetBundle 'Memory'."); return null; }
+            if (binary == null || binary.Length == 0) { Debug.LogError("AssetBundle.LoadFromMemory: no bytes"); return null; }
             return new AssetBundle { data = binary, name = "Memory" };
         }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path)
@@ -43,39 +34,16 @@ namespace UnityEngine
             r.work = () => r.assetBundle = LoadFromFile(path);
             return r;
         }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-        {
-            var r = new AssetBundleCreateRequest();
-            r.work = () => r.assetBundle = LoadFromMemory(binary);
-            return r;
-        }
 
         Object Load(string assetName, Type type)
         {
             if (destroyed) return null;
-            if (type == null)
-            {
-                byte[] d = Data;
-                type = Texture2D.IsImage(d) ? typeof(Texture2D) : typeof(GameObject);
-            }
-            Object o = Placeholders.Make(type, string.IsNullOrEmpty(assetName) ? name : AssetName(assetName), Data);
-            if (o != null) assets.Add(o);
+            if (type == null) type = Texture2D.IsImage(data) ? typeof(Texture2D) : typeof(GameObject);
+            Object o = Placeholders.Make(type, string.IsNullOrEmpty(assetName) ? name : assetName, data);
+            assets.Add(o);
             return o;
         }
-        // "Assets/ui/panel.prefab" names the asset "panel".
-        static string AssetName(string path)
-        {
-            string n = Path.GetFileName(path), ext = Path.GetExtension(n).ToLowerInvariant();
-            return Array.IndexOf(new[] { ".prefab", ".png", ".jpg", ".jpeg", ".mat", ".asset", ".unity", ".txt", ".bytes", ".json", ".controller", ".anim", ".shader", ".mp3", ".wav", ".ogg" }, ext) >= 0
-                ? Path.GetFileNameWithoutExtension(n) : n;
-        }
-        public Object LoadAsset(string name) { return Load(name, null); }
-        public Object LoadAsset(string name, Type type) { return Load(name, type); }
-        public T LoadAsset<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
         public AssetBundleRequest LoadAssetAsync(string name) { return Request(() => new[] { Load(name, null) }); }
-        public AssetBundleRequest LoadAssetAsync<T>(string name) { return Request(() => new[] { Load(name, typeof(T)) }); }
-        public Object[] LoadAllAssets() { return new[] { Load(null, null) }; }
-        public AssetBundleRequest LoadAllAssetsAsync() { return Request(LoadAllAssets); }
         public AssetBundleRequest LoadAllAssetsAsync<T>() { return Request(() => new[] { Load(null, typeof(T)) }); }
 
         AssetBundleRequest Request(Func<Object[]> load)
@@ -107,28 +75,13 @@ namespace UnityEngine
         public Object[] allAssets { get; internal set; }
     }
 
-    public class ResourceRequest : AsyncOperation
-    {
-        internal ResourceRequest() : base(null) { }
-        public Object asset { get; internal set; }
-    }
-
     public static class Resources
     {
-        // The app's built-in resources exist in a real build: any path gives a placeholder (a prefab for an untyped load).
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-        public static Object Load(string path, Type systemTypeInstance)
+        // The app's built-in resources exist in a real build: any path gives a placeholder prefab.
+        public static Object Load(string path)
         {
             if (string.IsNullOrEmpty(path)) return null;
-            return Placeholders.Make(systemTypeInstance == typeof(Object) ? typeof(GameObject) : systemTypeInstance, Path.GetFileName(path), null);
-        }
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            var r = new ResourceRequest();
-            r.work = () => r.asset = Load(path, type);
-            return r;
+            return Placeholders.Make(typeof(GameObject), Path.GetFileName(path), null);
         }
         public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(null); }
@@ -136,31 +89,19 @@ namespace UnityEngine
 
     static class Placeholders
     {
-        // A blank asset of the type asked for, named `name`; a GameObject (or a component of one) is a lenient prefab.
+        // A blank asset of the type asked for, named `name`: a lenient prefab GameObject, a Texture2D decoded from the
+        // image bytes, or a new object of the type (the app asks bundles for shaders and shader variant collections).
         internal static Object Make(Type type, string name, byte[] data)
         {
+            if (type == typeof(GameObject)) return new GameObject(name, false) { asset = true, lenient = true };
             Object o;
-            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            if (type == typeof(Texture2D))
             {
-                var go = new GameObject(name, false) { asset = true, lenient = true };
-                if (type == typeof(GameObject)) return go;
-                return go.GetComponent(type);
+                var t = new Texture2D(2, 2);
+                t.LoadImage(data);
+                o = t;
             }
-            if (type == typeof(Texture2D) || type == typeof(Texture) || type == typeof(Sprite))
-            {
-                var t = new Texture2D(2, 2, TextureFormat.RGBA32, false);
-                if (Texture2D.IsImage(data)) t.LoadImage(data);
-                t.name = name;
-                o = type == typeof(Sprite) ? Sprite.Create(t, new Rect(0, 0, t.width, t.height), new Vector2(0.5f, 0.5f)) : (Object)t;
-            }
-            else if (type == typeof(Material)) o = new Material(Shader.Find("Standard"));
-            else if (type == typeof(TextAsset)) o = new TextAsset("");
-            else if (type == typeof(AudioClip)) o = AudioClip.Create(name, 0, 1, 44100, false);
-            else if (type == typeof(RenderTexture)) o = new RenderTexture(2, 2, 0);
-            else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract) o = ScriptableObject.CreateInstance(type);
-            else if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null) o = (Object)Activator.CreateInstance(type);
-            else if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract) o = (Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-            else return null;
+            else o = (Object)Activator.CreateInstance(type);
             o.name = name;
             return o;
         }

@@ -1,13 +1,12 @@
 // Stand-in for UnityEngine's asset types: Texture, Texture2D (PNG/JPEG decoding with StbImageSharp), RenderTexture,
-// Sprite, Material, Shader, ShaderVariantCollection, TextAsset, AudioClip, Font, Mesh, RectOffset.
+// Sprite, Material, Shader, ShaderVariantCollection, AudioClip, Font, Mesh, RectOffset.
 using System;
-using System.Collections.Generic;
 using System.Text;
 using StbImageSharp;
 
 namespace UnityEngine
 {
-    public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum TextureFormat { RGB24, RGBA32, ARGB32 }
 
     public class Texture : Object
     {
@@ -33,22 +32,14 @@ namespace UnityEngine
                 ((data[0] == 0x89 && data[1] == 'P' && data[2] == 'N' && data[3] == 'G') || (data[0] == 0xFF && data[1] == 0xD8 && data[2] == 0xFF));
         }
 
-        /// Decodes a PNG or JPEG into this texture (rows bottom-up, as Unity keeps them).
+        /// Decodes a PNG or JPEG into this texture (rows bottom-up, as Unity keeps them). Data that isn't one, or that
+        /// the decoder can't read, leaves the texture as it was and gives false.
         public bool LoadImage(byte[] data)
         {
+            if (!IsImage(data)) return false;
             ImageResult img;
-            try
-            {
-                if (!IsImage(data)) throw new FormatException();
-                img = ImageResult.FromMemory(data, ColorComponents.RedGreenBlueAlpha);
-            }
-            catch
-            {
-                // Unity shows a red-question-mark 8x8 texture for data it cannot read.
-                w = h = 8;
-                pixels = new Color32[64];
-                return false;
-            }
+            try { img = ImageResult.FromMemory(data, ColorComponents.RedGreenBlueAlpha); }
+            catch (Exception) { return false; }   // damaged image data
             w = img.Width; h = img.Height;
             pixels = new Color32[w * h];
             byte[] d = img.Data;
@@ -97,8 +88,6 @@ namespace UnityEngine
         }
 
         public Color32[] GetPixels32() { return (Color32[])pixels.Clone(); }
-        public void SetPixels32(Color32[] colors) { Array.Copy(colors, pixels, Math.Min(colors.Length, pixels.Length)); }
-        public Color[] GetPixels() { return Array.ConvertAll(pixels, p => (Color)p); }
         public void SetPixels(Color[] colors) { for (int i = 0; i < pixels.Length && i < colors.Length; i++) pixels[i] = colors[i]; }
         public void Apply() { }
         /// There is no rendered frame here: the pixels read are blank.
@@ -118,25 +107,15 @@ namespace UnityEngine
 
     public sealed class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect, name = texture != null ? texture.name : "" };
+            return new Sprite { rect = rect, name = texture != null ? texture.name : "" };
         }
     }
 
     public class Shader : Object
     {
-        static readonly Dictionary<string, Shader> found = new Dictionary<string, Shader>();
-        public static Shader Find(string name)
-        {
-            lock (found)
-            {
-                if (!found.TryGetValue(name, out Shader s)) found[name] = s = new Shader { name = name };
-                return s;
-            }
-        }
         public static void WarmupAllShaders() { }
     }
 
@@ -147,41 +126,21 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        public Material(Shader shader) { name = shader != null ? shader.name : ""; }
         public Texture mainTexture { get; set; }
         public void SetTextureOffset(string name, Vector2 value) { }
         public void SetTextureScale(string name, Vector2 value) { }
     }
 
-    public class TextAsset : Object
-    {
-        readonly byte[] data;
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
-        public string text { get { return Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
-    }
-
+    /// No clip is recorded or loaded here (the microphone has no devices): a clip holds no samples.
     public sealed class AudioClip : Object
     {
         public delegate void PCMReaderCallback(float[] data);
         public delegate void PCMSetPositionCallback(int position);
-        float[] data = new float[0];
-        public int samples { get; private set; }
-        public int channels { get; private set; } = 1;
-        public int frequency { get; private set; } = 44100;
-        public float length { get { return frequency > 0 ? (float)samples / frequency : 0f; } }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-        {
-            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, data = new float[lengthSamples * channels] };
-        }
+        public int samples { get { return 0; } }
+        public int channels { get { return 1; } }
         public bool GetData(float[] buffer, int offsetSamples)
         {
-            for (int i = 0; i < buffer.Length; i++) { int j = offsetSamples * channels + i; buffer[i] = j < data.Length ? data[j] : 0f; }
-            return true;
-        }
-        public bool SetData(float[] buffer, int offsetSamples)
-        {
-            for (int i = 0; i < buffer.Length && offsetSamples * channels + i < data.Length; i++) data[offsetSamples * channels + i] = buffer[i];
+            Array.Clear(buffer, 0, buffer.Length);
             return true;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's yield instructions: Coroutine, WaitForSeconds, WaitForEndOfFrame, WaitForFixedUpdate,
+// Stand-in for UnityEngine's yield instructions: Coroutine, WaitForSeconds, WaitForEndOfFrame,
 // CustomYieldInstruction and AsyncOperation (EngineLoop resumes the coroutines that yield them).
 using System;
 using System.Collections;
@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal string methodName;
         internal object wait;
         internal double until;
         internal int lastFrame;
@@ -26,35 +25,25 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
-    public abstract class CustomYieldInstruction : IEnumerator
+    /// A coroutine that yields one waits while keepWaiting is true.
+    public abstract class CustomYieldInstruction
     {
         public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public virtual void Reset() { }
     }
 
-    /// An operation that finishes at the start of a later frame (scene loads wait for allowSceneActivation).
+    /// An operation that finishes in the next frame, right after the posted actions (so one made by a posted
+    /// action finishes in that same frame).
     public class AsyncOperation : YieldInstruction
     {
         internal Action work;
-        internal bool isScene;
         public bool isDone { get; private set; }
-        public float progress { get; internal set; }
-        public bool allowSceneActivation { get; set; } = true;
+        public float progress { get; private set; }
 
-        internal AsyncOperation(Action work, bool isScene = false)
+        internal AsyncOperation(Action work)
         {
             this.work = work;
-            this.isScene = isScene;
             EngineLoop.AddOperation(this);
-        }
-        internal bool ReadyToFinish()
-        {
-            if (isScene && !allowSceneActivation) { progress = 0.9f; return false; }
-            return true;
         }
         internal void Finish()
         {

@@ -9,25 +9,16 @@ namespace UnityEngine
     {
         public delegate void CameraCallback(Camera cam);
 
-        public static Camera main
-        {
-            get
-            {
-                foreach (Object o in FindObjectsOfType(typeof(Camera)))
-                    if (((Camera)o).gameObject.tag == "MainCamera") return (Camera)o;
-                return null;
-            }
-        }
-        public float fieldOfView { get; set; } = 60f;
+        // No object is tagged as the main camera here.
+        public static Camera main { get { return null; } }
         public RenderTexture targetTexture { get; set; }
         public void Render() { }
-        public Ray ScreenPointToRay(Vector3 position) { return new Ray(transform.position, transform.rotation * new Vector3(0, 0, 1)); }
     }
 
     public class Renderer : Component
     {
         Material mat;
-        public Material material { get { return mat ?? (mat = new Material(Shader.Find("Standard"))); } set { mat = value; } }
+        public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
     }
     public class MeshRenderer : Renderer { }
     public class MeshFilter : Component
@@ -38,11 +29,9 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
         public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
     }
 
@@ -68,10 +57,9 @@ namespace UnityEngine
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
         public static void End(string deviceName) { }
         public static bool IsRecording(string deviceName) { return false; }
-        public static int GetPosition(string deviceName) { return 0; }
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchPhase { Moved }
     public struct Touch
     {
         public Vector2 position { get; set; }
@@ -90,12 +78,11 @@ namespace UnityEngine
         static readonly Gyroscope gyroField = new Gyroscope();
         public static Gyroscope gyro { get { return gyroField; } }
         public static int touchCount { get { return 0; } }
-        public static Vector3 mousePosition { get { return new Vector3(0, 0, 0); } }
-        public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
+        public static Touch GetTouch(int index) { throw new ArgumentException("GetTouch(" + index + "): there are no touches here"); }
         public static float GetAxis(string axisName) { return 0f; }
     }
 
-    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public enum FullScreenMovieControlMode { CancelOnInput }
     public static class Handheld
     {
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode)
@@ -109,11 +96,8 @@ namespace UnityEngine
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { }
-        public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return default(T); }
-        public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-        public T Get<T>(string fieldName) { return default(T); }
         public T GetStatic<T>(string fieldName) { return default(T); }
         public void Dispose() { }
     }

@@ -17,29 +17,26 @@ namespace UnityEngine
     {
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<KeyValuePair<Object, double>> pendingDestroy = new List<KeyValuePair<Object, double>>();
+        static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly List<AsyncOperation> pendingOps = new List<AsyncOperation>();
         static readonly ConcurrentQueue<Action> posted = new ConcurrentQueue<Action>();
-        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static float fixedStep;
-        static bool configured;
         static double lastFrameReal = -1;
-        internal static double time, unscaledTime;
+        static double time;
 
         public static bool IsQuit { get; private set; }
 
         /// <summary>Resets the world and sets the data folder, the network state and the fixed step (0 = real time).</summary>
         public static void Configure(string dataPath, NetworkReachability reachability = NetworkReachability.ReachableViaLocalAreaNetwork, float fixedStep = 0f)
         {
-            configured = true;
-            foreach (GameObject go in objects.ToArray())
-                if (!go.destroyed && go.transform.parentField == null) Guard(() => DestroyGameObject(go));
+            DestroyRoots(s => true);
             objects.Clear(); coroutines.Clear(); pendingDestroy.Clear(); pendingOps.Clear();
             while (posted.TryDequeue(out _)) { }
             EngineLoop.fixedStep = fixedStep;
             IsQuit = false;
-            time = unscaledTime = 0; lastFrameReal = -1;
+            time = 0; lastFrameReal = -1;
             Time.Reset();
             dataPath = Path.GetFullPath(dataPath);
             Directory.CreateDirectory(dataPath);
@@ -51,7 +48,6 @@ namespace UnityEngine
         /// <summary>Runs one frame; waits for its real-time slot unless a fixed step is set.</summary>
         public static void Frame()
         {
-            if (!configured) Configure(Path.Combine(Path.GetTempPath(), "unity-standin"));
             double dt;
             if (fixedStep > 0) dt = fixedStep;
             else
@@ -69,39 +65,31 @@ namespace UnityEngine
                 lastFrameReal = now;
             }
             Time.frameCount++;
-            Time.unscaledDeltaTime = (float)dt;
-            Time.deltaTime = (float)(dt * Time.timeScale);
-            unscaledTime += dt;
-            time += dt * Time.timeScale;
+            Time.deltaTime = (float)dt;
+            time += dt;
             Time.time = (float)time;
-            Time.unscaledTime = (float)unscaledTime;
 
             while (posted.TryDequeue(out Action a)) Guard(a);
-            foreach (AsyncOperation op in pendingOps.ToArray())
-            {
-                if (!op.ReadyToFinish()) continue;
-                pendingOps.Remove(op);
-                Guard(op.Finish);
-            }
+            AsyncOperation[] ops = pendingOps.ToArray();
+            pendingOps.Clear();
+            foreach (AsyncOperation op in ops) Guard(op.Finish);
             foreach (MonoBehaviour b in Behaviours())
                 if (!b.started && b.awoken && b.enabledField && !b.destroyed && b.go.activeInHierarchy)
                 {
                     b.started = true;
                     object r = Message(b, "Start");
-                    if (r is IEnumerator e) StartCoroutine(b, e, "Start");
+                    if (r is IEnumerator e) StartCoroutine(b, e);
                 }
             Phase("FixedUpdate");
-            RunCoroutines(Wait.Fixed);
             Phase("Update");
             RunCoroutines(Wait.Normal);
             Phase("LateUpdate");
             RunCoroutines(Wait.EndOfFrame);
-            foreach (var kv in pendingDestroy.ToArray())
-                if (kv.Value <= time + 1e-6)
-                {
-                    pendingDestroy.Remove(kv);
-                    if (!kv.Key.destroyed) Guard(kv.Key.DestroyNow);
-                }
+            // Destroy calls made while these are destroyed wait for the next frame.
+            Object[] doomed = pendingDestroy.ToArray();
+            pendingDestroy.Clear();
+            foreach (Object o in doomed)
+                if (!o.destroyed) Guard(o.DestroyNow);
             objects.RemoveAll(g => g.destroyed);
             coroutines.RemoveAll(c => c.done);
         }
@@ -121,13 +109,6 @@ namespace UnityEngine
 
         /// <summary>Thread-safe: the action runs on the main thread at the start of the next frame.</summary>
         public static void Post(Action action) { posted.Enqueue(action); }
-
-        /// <summary>Sends OnApplicationFocus(!paused) and OnApplicationPause(paused) to the live behaviours, as a device would.</summary>
-        public static void Pause(bool paused)
-        {
-            foreach (MonoBehaviour b in Behaviours()) if (b.go.activeInHierarchy) Message(b, "OnApplicationFocus", !paused);
-            foreach (MonoBehaviour b in Behaviours()) if (b.go.activeInHierarchy) Message(b, "OnApplicationPause", paused);
-        }
 
         internal static void Quit()
         {
@@ -152,11 +133,8 @@ namespace UnityEngine
                     if (c is MonoBehaviour b && !b.destroyed) list.Add(b);
             return list;
         }
-        static List<GameObject> Roots(Scene s)
-        {
-            return objects.FindAll(g => !g.destroyed && !g.IsAsset && g.transform.parentField == null && g.sceneField == s);
-        }
-        internal static GameObject[] RootsOf(Scene s) { return Roots(s).ToArray(); }
+        static bool IsRoot(GameObject g) { return !g.destroyed && !g.IsAsset && g.transform.parentField == null; }
+        static List<GameObject> Roots(Scene s) { return objects.FindAll(g => IsRoot(g) && g.sceneField == s); }
         internal static int RootIndex(GameObject go) { return Roots(go.sceneField).IndexOf(go); }
         internal static void SetRootIndex(GameObject go, int index)
         {
@@ -166,28 +144,31 @@ namespace UnityEngine
             if (index >= roots.Count) objects.Add(go);
             else objects.Insert(objects.IndexOf(roots[Math.Max(0, index)]), go);
         }
+        // An object taken out of its parent becomes the last root.
+        internal static void MoveToEnd(GameObject go) { objects.Remove(go); objects.Add(go); }
         internal static void DestroyRoots(Predicate<Scene> which)
         {
             foreach (GameObject go in objects.ToArray())
-                if (!go.destroyed && !go.IsAsset && go.transform.parentField == null && which(go.sceneField)) Guard(() => DestroyGameObject(go));
+                if (IsRoot(go) && which(go.sceneField)) Guard(() => DestroyGameObject(go));
         }
 
         internal static Component Create(Type type)
         {
-            if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) throw new ArgumentException("Cannot add a component of type " + type);
+            if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) throw new ArgumentException("AddComponent: " + type + " is not a concrete component type");
             return (Component)Activator.CreateInstance(type, true);
         }
 
-        internal static void ScheduleDestroy(Object obj, double at)
+        internal static void ScheduleDestroy(Object obj)
         {
-            foreach (var kv in pendingDestroy) if (ReferenceEquals(kv.Key, obj)) return;
-            pendingDestroy.Add(new KeyValuePair<Object, double>(obj, at));
+            if (!pendingDestroy.Exists(o => ReferenceEquals(o, obj))) pendingDestroy.Add(obj);
         }
 
-        static void Subtree(Transform t, List<Transform> into)
+        // The transform and all below it, parents before children.
+        static List<Transform> Subtree(Transform t)
         {
-            into.Add(t);
-            foreach (Transform c in t.children) Subtree(c, into);
+            var list = new List<Transform> { t };
+            foreach (Transform c in t.children) list.AddRange(Subtree(c));
+            return list;
         }
 
         // Awake and OnEnable for each component of an active object not yet awoken.
@@ -202,9 +183,7 @@ namespace UnityEngine
         internal static void AwakeTree(GameObject root)
         {
             if (root.IsAsset) return;
-            var all = new List<Transform>();
-            Subtree(root.transform, all);
-            foreach (Transform t in all)
+            foreach (Transform t in Subtree(root.transform))
                 if (t.gameObject.activeInHierarchy)
                     foreach (Component c in t.gameObject.components.ToArray()) AwakeComponent(c);
         }
@@ -212,8 +191,7 @@ namespace UnityEngine
         // Applies a change (SetActive, SetParent) and sends OnEnable/OnDisable (Awake the first time) where activeInHierarchy changed.
         internal static void ChangeActive(GameObject go, Action change)
         {
-            var all = new List<Transform>();
-            Subtree(go.transform, all);
+            List<Transform> all = Subtree(go.transform);
             var before = all.ConvertAll(t => t.gameObject.activeInHierarchy);
             change();
             if (go.IsAsset) return;
@@ -241,8 +219,7 @@ namespace UnityEngine
         internal static void DestroyGameObject(GameObject go)
         {
             if (go.destroyed) return;
-            var all = new List<Transform>();
-            Subtree(go.transform, all);
+            List<Transform> all = Subtree(go.transform);
             var active = all.ConvertAll(t => t.gameObject.activeInHierarchy);
             for (int i = 0; i < all.Count; i++)
                 if (active[i])
@@ -277,32 +254,27 @@ namespace UnityEngine
         }
 
         // ---- messages
-        internal static MethodInfo FindMethod(Type type, string name, int argc)
+        // The method `name` taking no arguments, whatever its access, through the type's base chain.
+        internal static MethodInfo FindMethod(Type type, string name)
         {
-            var key = (type, name, argc);
-            lock (methods)
+            var key = (type, name);
+            if (methods.TryGetValue(key, out MethodInfo found)) return found;
+            for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
             {
-                if (methods.TryGetValue(key, out MethodInfo found)) return found;
-                for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
-                {
-                    foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (m.Name == name && m.GetParameters().Length == argc && !m.IsGenericMethodDefinition) { found = m; break; }
-                    if (found != null) break;
-                }
-                methods[key] = found;
-                return found;
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == name && m.GetParameters().Length == 0 && !m.IsGenericMethodDefinition) { found = m; break; }
+                if (found != null) break;
             }
+            methods[key] = found;
+            return found;
         }
 
-        // Calls the message `name` on a behaviour (with one argument if given and taken); returns what it returned.
-        internal static object Message(Component c, string name, object arg = null)
+        // Calls the message `name` on a behaviour; returns what it returned.
+        internal static object Message(Component c, string name)
         {
-            MethodInfo m = arg != null ? FindMethod(c.GetType(), name, 1) : null;
-            object[] args = null;
-            if (m != null) args = new[] { arg };
-            else m = FindMethod(c.GetType(), name, 0);
+            MethodInfo m = FindMethod(c.GetType(), name);
             if (m == null) return null;
-            try { return m.Invoke(c, args); }
+            try { return m.Invoke(c, null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             catch (Exception e) { Debug.LogException(e); }
             return null;
@@ -321,17 +293,17 @@ namespace UnityEngine
         }
 
         // ---- coroutines
-        internal enum Wait { Normal, Fixed, EndOfFrame }
+        internal enum Wait { Normal, EndOfFrame }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            if (routine == null) throw new NullReferenceException("routine is null");
+            if (routine == null) throw new NullReferenceException("StartCoroutine: no routine given");
             if (owner.destroyed || owner.go == null || !owner.go.activeInHierarchy)
             {
-                Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
+                Debug.LogError("StartCoroutine on '" + owner.name + "': the object is inactive or destroyed, the routine does not run");
                 return null;
             }
-            var c = new Coroutine { owner = owner, routine = routine, methodName = methodName };
+            var c = new Coroutine { owner = owner, routine = routine };
             coroutines.Add(c);
             Step(c);
             return c;
@@ -354,7 +326,7 @@ namespace UnityEngine
             }
             object y = c.routine.Current;
             if (y is WaitForSeconds ws) c.until = time + ws.seconds;
-            else if (y is IEnumerator inner && !(y is CustomYieldInstruction)) y = StartCoroutine(c.owner, inner, null);
+            else if (y is IEnumerator inner) y = StartCoroutine(c.owner, inner);
             c.wait = y;
         }
 
@@ -362,9 +334,7 @@ namespace UnityEngine
         {
             object w = c.wait;
             if (phase == Wait.EndOfFrame) return w is WaitForEndOfFrame;
-            if (c.lastFrame >= Time.frameCount) return false;
-            if (phase == Wait.Fixed) return w is WaitForFixedUpdate;
-            if (w is WaitForEndOfFrame || w is WaitForFixedUpdate) return false;
+            if (c.lastFrame >= Time.frameCount || w is WaitForEndOfFrame) return false;
             if (w is WaitForSeconds) return time + 1e-6 >= c.until;
             if (w is Coroutine inner) return inner.done;
             if (w is AsyncOperation op) return op.isDone;
@@ -384,7 +354,8 @@ namespace UnityEngine
                 if (c.owner == (object)owner && which(c)) c.done = true;
         }
 
-        // ---- async operations finish at the start of a later frame
+        // ---- async operations finish at the next run of the frame's operations, right after the posted actions
+        // (one made by a posted action finishes in that same frame)
         internal static void AddOperation(AsyncOperation op) { pendingOps.Add(op); }
     }
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
         internal bool lenient, asset;
         internal Scene sceneField;
 
-        public GameObject() : this("New Game Object") { }
+        public GameObject() : this("GameObject") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool rect)
         {
@@ -27,11 +27,9 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public string tag { get; set; } = "Untagged";
         public Scene scene { get { return transform.root.gameObject.sceneField; } }
         internal bool IsAsset { get { return transform.root.gameObject.asset; } }
 
-        public bool activeSelf { get { return activeSelfField; } }
         public bool activeInHierarchy
         {
             get
@@ -93,36 +91,20 @@ namespace UnityEngine
         public Component[] GetComponents(Type type) { return components.FindAll(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray(); }
         public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
 
-        void Walk(Transform t, bool includeInactive, List<Component> into, Type type)
+        void Walk(Transform t, List<Component> into, Type type)
         {
-            if (!includeInactive && !t.gameObject.activeInHierarchy) return;
+            if (!t.gameObject.activeInHierarchy) return;
             into.AddRange(t.gameObject.GetComponents(type));
-            foreach (Transform c in t.children) Walk(c, includeInactive, into, type);
+            foreach (Transform c in t.children) Walk(c, into, type);
         }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            var list = new List<Component>();
-            Walk(transform, includeInactive, list, type);
-            return list.ToArray();
-        }
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return Array.ConvertAll(GetComponentsInChildren(typeof(T), includeInactive), c => (T)(object)c); }
+        // The first component of the type on this object or an active object below it, searched depth first.
         public Component GetComponentInChildren(Type type)
         {
-            Component[] all = GetComponentsInChildren(type, false);
-            return all.Length > 0 ? all[0] : null;
+            var list = new List<Component>();
+            Walk(transform, list, type);
+            return list.Count > 0 ? list[0] : null;
         }
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
-        public Component GetComponentInParent(Type type)
-        {
-            for (Transform t = transform; t != null; t = t.parentField)
-            {
-                Component c = t.gameObject.activeInHierarchy ? t.gameObject.GetComponentStrict(type) : null;
-                if (c != null) return c;
-            }
-            return null;
-        }
-        public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
         // "a/b/c" finds a root named a (or, without a leading '/', any object named a) and its descendants b/c.
         public static GameObject Find(string name)

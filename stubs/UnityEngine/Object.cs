@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine.Object: the base of every engine object, with Unity's "destroyed equals null"
 // comparison, Destroy / DestroyImmediate / Instantiate / DontDestroyOnLoad / FindObjectOfType.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -30,11 +29,11 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) { return !(a == b); }
         public static implicit operator bool(Object o) { return !IsNull(o); }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t)
+        /// <summary>The object goes at the end of the frame.</summary>
+        public static void Destroy(Object obj)
         {
             if (IsNull(obj)) return;
-            EngineLoop.ScheduleDestroy(obj, Time.time + t);
+            EngineLoop.ScheduleDestroy(obj);
         }
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
@@ -71,40 +70,21 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        // ---- Instantiate: a copy of the tree with its components' field values; references inside the tree remapped.
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent, false); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
-        public static Object Instantiate(Object original) { return Clone(original, null, false, null, null); }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, false, null, null); }
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Clone(original, parent, instantiateInWorldSpace, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, null, true, position, rotation); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Clone(original, parent, true, position, rotation); }
-
-        static Object Clone(Object original, Transform parent, bool worldStays, Vector3? pos, Quaternion? rot)
+        // ---- Instantiate: a copy of a GameObject's tree with its components' saved fields (public or [SerializeField]);
+        // references to objects inside the tree point at their copies.
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
-            if (srcGo == null)
-            {
-                Object copy = (Object)original.MemberwiseClone();
-                copy.id = System.Threading.Interlocked.Increment(ref nextId);
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
+            var src = original as GameObject;
+            if (IsNull(src)) throw new ArgumentException("Instantiate takes a GameObject; got " + (IsNull(original) ? "null" : original.GetType().Name));
             var map = new Dictionary<Object, Object>();
-            GameObject root = CloneTree(srcGo, map);
-            root.name = srcGo.name + "(Clone)";
+            GameObject root = CloneTree(src, map);
+            root.name = src.name + "(Clone)";
             foreach (var kv in map)
-                if (kv.Key is Component c) CopyFields(c, kv.Value, map, c is Transform ? typeof(Transform) : typeof(Component));
-            Transform rt = root.transform;
-            if (parent != null) rt.SetParentNoNotify(parent, worldStays);
-            if (pos.HasValue) rt.position = pos.Value;
-            if (rot.HasValue) rt.rotation = rot.Value;
+                if (kv.Key is Component c) CopyFields(c, (Component)kv.Value, map);
+            root.transform.position = position;
+            root.transform.rotation = rotation;
             EngineLoop.AwakeTree(root);
-            return original is GameObject ? root : map[original];
+            return (T)(Object)root;
         }
 
         static GameObject CloneTree(GameObject src, Dictionary<Object, Object> map)
@@ -114,7 +94,6 @@ namespace UnityEngine
             map[src.transform] = go.transform;
             go.transform.CopyLocal(src.transform);
             go.activeSelfField = src.activeSelfField;
-            go.tag = src.tag;
             go.lenient = src.lenient;
             foreach (Component c in src.components)
             {
@@ -134,46 +113,18 @@ namespace UnityEngine
             return go;
         }
 
-        static void CopyFields(object src, object dst, Dictionary<Object, Object> map, Type stop)
+        // Plain values and object references are copied (a reference into the tree is pointed at the copy); fields of
+        // other reference types (events, lists, arrays) keep what the new component made itself.
+        static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
-            for (Type t = src.GetType(); t != null && t != stop && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(Object); t = t.BaseType)
+            for (Type t = src.GetType(); t != typeof(Transform) && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false) || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     object v = f.GetValue(src);
-                    if (CopyValue(v, map, 0, out object nv)) f.SetValue(dst, nv);
+                    if (v is Object o) f.SetValue(dst, map.TryGetValue(o, out Object m) ? m : o);
+                    else if (v == null || v is string || v.GetType().IsValueType) f.SetValue(dst, v);
                 }
-        }
-
-        // Gives the value the copy gets; false when the copy keeps its own (a type Unity would not serialize).
-        static bool CopyValue(object v, Dictionary<Object, Object> map, int depth, out object result)
-        {
-            result = v;
-            if (v == null || v is string || v.GetType().IsValueType) return true;
-            if (v is Object o) { if (map.TryGetValue(o, out Object m)) result = m; return true; }
-            if (depth > 8) return false;
-            if (v is Array a)
-            {
-                Array na = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
-                for (int i = 0; i < a.Length; i++) { CopyValue(a.GetValue(i), map, depth + 1, out object e); na.SetValue(e, i); }
-                result = na; return true;
-            }
-            Type vt = v.GetType();
-            if (vt.IsGenericType && vt.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                var nl = (IList)Activator.CreateInstance(vt);
-                foreach (object e in (IList)v) { CopyValue(e, map, depth + 1, out object ne); nl.Add(ne); }
-                result = nl; return true;
-            }
-            if (vt.IsDefined(typeof(SerializableAttribute), false) && vt.IsClass && !(vt.Namespace ?? "").StartsWith("System") && !typeof(Delegate).IsAssignableFrom(vt))
-            {
-                object copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(vt);
-                for (Type t = vt; t != null && t != typeof(object); t = t.BaseType)
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (CopyValue(f.GetValue(v), map, depth + 1, out object fv)) f.SetValue(copy, fv);
-                result = copy; return true;
-            }
-            return false;
         }
     }
 }

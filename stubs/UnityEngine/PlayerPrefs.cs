@@ -27,7 +27,6 @@ namespace UnityEngine
                     if (p.Length != 3) continue;
                     string key = Unescape(p[1]), v = Unescape(p[2]);
                     if (p[0] == "i") values[key] = int.Parse(v, CultureInfo.InvariantCulture);
-                    else if (p[0] == "f") values[key] = float.Parse(v, CultureInfo.InvariantCulture);
                     else values[key] = v;
                 }
             }
@@ -41,8 +40,8 @@ namespace UnityEngine
                 var sb = new StringBuilder();
                 foreach (var kv in values)
                 {
-                    string t = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-                    string v = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+                    string t = kv.Value is int ? "i" : "s";
+                    string v = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
                     sb.Append(t).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(v)).Append('\n');
                 }
                 File.WriteAllText(file, sb.ToString(), new UTF8Encoding(false));
@@ -69,16 +68,9 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static int GetInt(string key) { return Get(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
-        public static float GetFloat(string key) { return Get(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static string GetString(string key) { return Get(key, ""); }
-        public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
         public static bool HasKey(string key) { lock (gate) return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (gate) values.Remove(key); Save(); }
-        public static void DeleteAll() { lock (gate) values.Clear(); Save(); }
     }
 }

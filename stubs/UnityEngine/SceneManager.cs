@@ -13,7 +13,6 @@ namespace UnityEngine.SceneManagement
         internal int handle;
         internal string nameField;
         public string name { get { return nameField; } }
-        public GameObject[] GetRootGameObjects() { return EngineLoop.RootsOf(this); }
         public bool Equals(Scene other) { return handle == other.handle; }
         public override bool Equals(object other) { return other is Scene s && Equals(s); }
         public override int GetHashCode() { return handle; }
@@ -28,7 +27,6 @@ namespace UnityEngine.SceneManagement
         static Scene active;
         internal static Scene dontDestroyScene = new Scene { handle = -1, nameField = "DontDestroyOnLoad" };
         internal static Scene activeSceneInternal { get { return active; } }
-        static SceneManager() { Reset(); }
 
         internal static void Reset()
         {
@@ -39,7 +37,6 @@ namespace UnityEngine.SceneManagement
         static Scene New(string name) { return new Scene { handle = ++nextHandle, nameField = name }; }
 
         public static int sceneCount { get { return scenes.Count; } }
-        public static Scene GetActiveScene() { return active; }
         public static Scene GetSceneAt(int index) { return scenes[index]; }
 
         static void Load(string name, LoadSceneMode mode)
@@ -54,10 +51,9 @@ namespace UnityEngine.SceneManagement
             if (mode == LoadSceneMode.Single) active = n;
         }
 
-        public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single) { LoadSceneAsync(sceneName, mode); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
         {
-            return new AsyncOperation(() => Load(sceneName, mode), true);
+            return new AsyncOperation(() => Load(sceneName, mode));
         }
 
         internal static void Unload(string sceneName)

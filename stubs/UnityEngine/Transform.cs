@@ -1,12 +1,11 @@
 // Stand-in for UnityEngine.Transform and RectTransform: the parent/children tree with sibling order, path Find,
 // local and world position/rotation/scale (real math), and the RectTransform layout values.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentField;
         internal readonly List<Transform> children = new List<Transform>();
@@ -59,10 +58,9 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index)
         {
-            if (index < 0 || index >= children.Count) throw new UnityException("Transform child out of bounds");
+            if (index < 0 || index >= children.Count) throw new UnityException("GetChild(" + index + "): '" + name + "' has " + children.Count + " children");
             return children[index];
         }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -81,6 +79,7 @@ namespace UnityEngine
             }
             parentField = p;
             if (p != null) p.children.Add(this);
+            else EngineLoop.MoveToEnd(gameObject);
             if (worldPositionStays)
             {
                 position = wp; rotation = wr;
@@ -146,10 +145,11 @@ namespace UnityEngine
     {
         public delegate void ReapplyDrivenProperties(RectTransform driven);
 
-        Vector2 anchorMinField = new Vector2(0.5f, 0.5f);
-        Vector2 anchorMaxField = new Vector2(0.5f, 0.5f);
-        Vector2 sizeDeltaField = new Vector2(100f, 100f);
-        Vector2 pivotField = new Vector2(0.5f, 0.5f);
+        // Saved fields: Instantiate copies them.
+        [SerializeField] Vector2 anchorMinField = new Vector2(0.5f, 0.5f);
+        [SerializeField] Vector2 anchorMaxField = new Vector2(0.5f, 0.5f);
+        [SerializeField] Vector2 sizeDeltaField = new Vector2(100f, 100f);
+        [SerializeField] Vector2 pivotField = new Vector2(0.5f, 0.5f);
 
         public Vector2 anchorMin { get { return anchorMinField; } set { anchorMinField = value; } }
         public Vector2 anchorMax { get { return anchorMaxField; } set { anchorMaxField = value; } }

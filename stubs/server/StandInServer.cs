@@ -17,6 +17,7 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.BZip2;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using Assets.Scripts.Common.Manager.Asset;
 
@@ -233,7 +234,7 @@ namespace Server
 
             // The base package unzips into <data>/zhaozhao/zhaozhao/: the zhaozhao project's lists.
             byte[] basePackage = Zip(zhaozhao.Subs.Select(s => new KeyValuePair<string, byte[]>("zhaozhao_" + s.ID + ".bytes", FileList("zhaozhao", s))).ToList());
-            string baseHash = CRC32.GetBytesCRC32(basePackage);
+            string baseHash = Crc(basePackage);
 
             Dictionary<string, byte[]> packages = new Dictionary<string, byte[]>();
             packages["base_" + Code + "_" + basePackage.Length + "_" + baseHash + ".nz"] = basePackage;
@@ -284,6 +285,17 @@ namespace Server
         /// <summary>
         /// Entries in name order with a fixed time, so the same files give the same bytes and CRC.
         /// </summary>
+        /// <summary>
+        /// CRC-32 as the real servers write it, eight upper-case hex digits (SharpZipLib's, not the app's
+        /// own, so that the app's check is checked).
+        /// </summary>
+        private static string Crc(byte[] data)
+        {
+            Crc32 crc = new Crc32();
+            crc.Update(data);
+            return crc.Value.ToString("X8");
+        }
+
         private static byte[] Zip(List<KeyValuePair<string, byte[]>> files)
         {
             using (MemoryStream ms = new MemoryStream())
@@ -315,7 +327,7 @@ namespace Server
             VersionFileInfoBundle bundle = new VersionFileInfoBundle { Project = project, Sub = sub.ID, Data = new Dictionary<string, VersionFileInfo>() };
             foreach (KeyValuePair<string, byte[]> file in sub.Files)
             {
-                bundle.Data[file.Key] = new VersionFileInfo { Hash = CRC32.GetBytesCRC32(file.Value), Length = file.Value.Length, Flag = false };
+                bundle.Data[file.Key] = new VersionFileInfo { Hash = Crc(file.Value), Length = file.Value.Length, Flag = false };
             }
             return bundle.ToBytes();
         }

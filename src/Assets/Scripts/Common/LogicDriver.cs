@@ -27,8 +27,8 @@ namespace Assets.Scripts.Common
 		}
 
 		/// <summary>
-		/// Main must exist once Lua.Start has run. It is called once, then a LuaLooper is attached
-		/// to this GameObject.
+		/// The book's Main.lua, found in its lua folder, must define Main. It is called once, then a
+		/// LuaLooper is attached to this GameObject.
 		/// </summary>
 		private void StartUp()
 		{
