@@ -84,14 +84,6 @@ namespace Server
         }
 
         /// <summary>
-        /// The version table as served.
-        /// </summary>
-        public string VersionJson
-        {
-            get { return Encoding.UTF8.GetString(_versionJson); }
-        }
-
-        /// <summary>
         /// port 0 takes a free port. contentDir null: the "content" folder beside the program.
         /// </summary>
         public void Start(int port, string contentDir = null)
