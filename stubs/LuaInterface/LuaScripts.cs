@@ -26,15 +26,17 @@ end
 
 -- Instances (userdata) have their class table as metatable; a class table holds its methods,
 -- '.get'/'.set' (RegVar accessors), '.base' (the base class table, by Type).
-local function index(obj, k)
-    local c = getmetatable(obj)
+-- Statics (ClassName.X) go through the same tables, the class table itself in place of obj.
+
+-- The member k from class c up its base chain; obj is what an accessor gets.
+local function lookup(c, obj, k)
     while c do
         local v = rawget(c, k)
         if v ~= nil then return v end
         local g = rawget(c, '.get')[k]
         if g ~= nil then
             local a, b = g(obj)
-            if a == ERR then error(b, 2) end
+            if a == ERR then error(b, 3) end
             return a
         end
         c = rawget(c, '.base')
@@ -42,55 +44,43 @@ local function index(obj, k)
     return nil
 end
 
-local function newindex(obj, k, v)
-    local c = getmetatable(obj)
+-- Sets k through the first setter from class c up its base chain; false when there is none.
+local function assign(c, obj, k, v)
     while c do
         local s = rawget(c, '.set')[k]
         if s ~= nil then
             local a, b = s(obj, v)
-            if a == ERR then error(b, 2) end
-            return
+            if a == ERR then error(b, 3) end
+            return true
         end
         if rawget(c, '.get')[k] ~= nil then
-            error(""field or property '"" .. tostring(k) .. ""' is read-only"", 2)
+            error(""field or property '"" .. tostring(k) .. ""' is read-only"", 3)
         end
         c = rawget(c, '.base')
     end
-    error(""field or property '"" .. tostring(k) .. ""' does not exist"", 2)
+    return false
 end
 
--- Statics: ClassName.X reads through the same tables, the class table itself in place of obj.
-local function sindex(t, k)
-    local c = t
-    while c do
-        local v = rawget(c, k)
-        if v ~= nil then return v end
-        local g = rawget(c, '.get')[k]
-        if g ~= nil then
-            local a, b = g(t)
-            if a == ERR then error(b, 2) end
-            return a
-        end
-        c = rawget(c, '.base')
+local function index(obj, k)
+    local v = lookup(getmetatable(obj), obj, k)
+    return v
+end
+
+local function newindex(obj, k, v)
+    if not assign(getmetatable(obj), obj, k, v) then
+        error(""field or property '"" .. tostring(k) .. ""' does not exist"", 2)
     end
-    return nil
+end
+
+local function sindex(t, k)
+    local v = lookup(t, t, k)
+    return v
 end
 
 local function snewindex(t, k, v)
-    local c = t
-    while c do
-        local s = rawget(c, '.set')[k]
-        if s ~= nil then
-            local a, b = s(t, v)
-            if a == ERR then error(b, 2) end
-            return
-        end
-        if rawget(c, '.get')[k] ~= nil then
-            error(""field or property '"" .. tostring(k) .. ""' is read-only"", 2)
-        end
-        c = rawget(c, '.base')
+    if not assign(t, t, k, v) then
+        rawset(t, k, v)
     end
-    rawset(t, k, v)
 end
 
 local smeta = { __index = sindex, __newindex = snewindex }
