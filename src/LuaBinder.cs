@@ -8,6 +8,7 @@ public static class LuaBinder
     public static void Bind(LuaState L)
     {
         L.BeginModule(null);
+        AnimationEventHandlerWrap.Register(L);
         ARCommonPropertyCSWrapWrap.Register(L);
         ARCommonPropertyWrap.Register(L);
         AssetCreaterCSWrapWrap.Register(L);
@@ -34,6 +35,7 @@ public static class LuaBinder
         NeoHTTPUtilsWrap.Register(L);
         NeoHTTPWrap.Register(L);
         NeoStartWrap.Register(L);
+        PhysicsEventListenerWrap.Register(L);
         ProfManagerCSWrapWrap.Register(L);
         ProfParserWrap.Register(L);
         ProfWrap.Register(L);

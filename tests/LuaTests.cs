@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Assets.Scripts.Common;
 using LuaInterface;
@@ -104,6 +106,38 @@ function Counts() return com.LuaComponent.n, ev.LuaComponent.late, ev.LuaCompone
         Assert.True((double)r[0] >= 5);
         Assert.True((double)r[1] >= 5);
         Assert.True((double)r[2] >= 5);
+    }
+
+    /// <summary>
+    /// The engine here has no touch input, physics or animation playback, so the test raises what
+    /// they would: the recognizer's gesture, the trigger message and the clip's event.
+    /// </summary>
+    [Fact]
+    public void GesturesTriggersAndAnimationEventsReachTheirLuaFunctions()
+    {
+        EnterBook(@"
+function Main()
+    local typeof = LuaFramework.LuaHelper.GetType
+    local go = UnityEngine.GameObject.New('lua')
+    go:AddComponent(typeof('TapRecognizer'))
+    go:AddComponent(typeof('FingerGestureLua'))
+    go:AddComponent(typeof('UnityEngine.Animator'))
+    PhysicsEventListener.Get(go).onTriggerEnter = function(collider) got[#got + 1] = 'trigger' end
+    go:AddComponent(typeof('AnimationEventHandler')):AddEvent(function(name) got[#got + 1] = name end, 'clip', 0.5, 'hit')
+end
+got = {}
+function OnTap(gesture) got[#got + 1] = 'tap' end
+function Got() return table.concat(got, ' ') end");
+        EngineLoop.Run(0.2f);
+        GameObject go = GameObject.Find("lua");
+
+        var onGesture = typeof(GestureRecognizerTS<TapGesture>).GetField("OnGesture", BindingFlags.NonPublic | BindingFlags.Instance);
+        ((Delegate)onGesture.GetValue(go.GetComponent<TapRecognizer>())).DynamicInvoke(new TapGesture());
+        typeof(PhysicsEventListener).GetMethod("OnTriggerEnter", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(go.GetComponent<PhysicsEventListener>(), new object[] { null });
+        go.GetComponent<AnimationEventHandler>().EvetHandler("hit");
+
+        Assert.Equal("tap trigger hit", LogicDriverCSWrap.CallFunction(Book, "Got")[0]);
     }
 
     [Fact]
