@@ -20,7 +20,7 @@ public class LuaTests
     /// Lays the book's Lua where its download puts it (its ResourcePath's lua/) and starts its
     /// LogicDriver as SwithScene does, after the paths the app's start sets.
     /// </summary>
-    static void EnterBook(string main, float step = 0.05f)
+    internal static void EnterBook(string main, float step = 0.05f)
     {
         AppRun.Engine(step);
         StaticConst.Init();
