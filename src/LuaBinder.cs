@@ -24,7 +24,10 @@ public static class LuaBinder
         DownloadFacadeWrap.Register(L);
         DynParticleScalerWrap.Register(L);
         ExtendCSharpWrap.Register(L);
+        ExtendEasyARWrap.Register(L);
+        ExtendVuforiaWrap.Register(L);
         FMOD_StudioSystemWrap.Register(L);
+        GyroHelperWrap.Register(L);
         LogicDriverCSWrapWrap.Register(L);
         LuaComWrap.Register(L);
         MaterialFactoryWrap.Register(L);
@@ -63,6 +66,11 @@ public static class LuaBinder
         UIRegisterPanelCSWrapWrap.Register(L);
         UIRegisterPanelWrap.Register(L);
         ValidateNeoDBWrap.Register(L);
+        L.BeginModule("ARCommonProperty");
+        ARCommonProperty_ARCameraModeWrap.Register(L);
+        ARCommonProperty_GyroOptionWrap.Register(L);
+        ARCommonProperty_StickScreenWithGyroStateWrap.Register(L);
+        L.EndModule();
         L.BeginModule("Assets");
         L.BeginModule("Scripts");
         L.BeginModule("Common");
@@ -207,6 +215,14 @@ public static class LuaBinder
         L.BeginModule("UnityEngine");
         UnityEngine_GameObjectWrap.Register(L);
         UnityEngine_HumanBodyBonesWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Vuforia");
+        L.BeginModule("CameraDevice");
+        Vuforia_CameraDevice_FocusModeWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Image");
+        Vuforia_Image_PIXEL_FORMATWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }
