@@ -22,6 +22,7 @@ public static class Program
         NetworkReachability reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         float step = 0f;
         float seconds = -1f;
+        string cameraImage = null;
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             switch (args[i])
@@ -30,13 +31,14 @@ public static class Program
                 case "--reachability": reachability = ParseReachability(args[i + 1]); break;
                 case "--fixed-step": step = float.Parse(args[i + 1], CultureInfo.InvariantCulture); break;
                 case "--seconds": seconds = float.Parse(args[i + 1], CultureInfo.InvariantCulture); break;
+                case "--camera-image": cameraImage = args[i + 1]; break;
                 default:
-                    Console.Error.WriteLine("usage: Player [--data DIR] [--reachability none|mobile|lan] [--fixed-step SECONDS] [--seconds N]");
+                    Console.Error.WriteLine("usage: Player [--data DIR] [--reachability none|mobile|lan] [--fixed-step SECONDS] [--seconds N] [--camera-image FILE]");
                     return 2;
             }
         }
 
-        EngineLoop.Configure(Path.GetFullPath(data), reachability, step);
+        EngineLoop.Configure(Path.GetFullPath(data), reachability, step, cameraImage);
         FirstScene.Load();
 
         var commands = new ConcurrentQueue<string>();
@@ -115,7 +117,7 @@ public static class Commands
                 Press(Find(parts), parts.Length > 2 ? ParseFloat(parts[2]) : 1f);
                 break;
             case "type":
-                Type(Find(parts), parts.Length > 2 ? parts[2] : string.Empty);
+                Type(Find(parts, true), parts.Length > 2 ? parts[2] : string.Empty);
                 break;
             case "wait":
                 EngineLoop.Run(parts.Length > 1 ? ParseFloat(parts[1]) : 1f);
@@ -137,13 +139,13 @@ public static class Commands
         return float.Parse(value, CultureInfo.InvariantCulture);
     }
 
-    static GameObject Find(string[] parts)
+    static GameObject Find(string[] parts, bool make = false)
     {
         if (parts.Length < 2)
         {
             return null;
         }
-        GameObject found = FindUnderRoot(parts[1]);
+        GameObject found = make ? FindOrMake(parts[1]) : FindUnderRoot(parts[1]);
         if (found == null)
         {
             Console.WriteLine("not found: " + parts[1]);
@@ -168,6 +170,25 @@ public static class Commands
             }
         });
         return found;
+    }
+
+    /// <summary>
+    /// The object at the path or, where the code has not looked it up yet, the rest of the path
+    /// below the nearest object found, made as Find makes it on a placeholder prefab.
+    /// </summary>
+    static GameObject FindOrMake(string path)
+    {
+        string[] names = path.Trim('/').Split('/');
+        for (int n = names.Length; n > 0; n--)
+        {
+            GameObject found = FindUnderRoot(string.Join("/", names, 0, n));
+            if (found != null)
+            {
+                Transform made = found.transform.Find(string.Join("/", names, n, names.Length - n));
+                return made == null ? null : made.gameObject;
+            }
+        }
+        return null;
     }
 
     static void Walk(Transform t, string parentPath, int depth, Action<Transform, string, int> visit)

@@ -87,8 +87,10 @@ public class DownloadTests
         }
     }
 
-    [Fact]
-    public void AnUpdatedBookFetchesOnlyItsChangedPackage()
+    /// <summary>
+    /// A copy of the server's content, to change for a run.
+    /// </summary>
+    internal static string ContentCopy()
     {
         string source = Path.Combine(System.AppContext.BaseDirectory, "content");
         string content = AppRun.NewDataFolder();
@@ -98,6 +100,13 @@ public class DownloadTests
             Directory.CreateDirectory(Path.GetDirectoryName(copy));
             File.Copy(file, copy);
         }
+        return content;
+    }
+
+    [Fact]
+    public void AnUpdatedBookFetchesOnlyItsChangedPackage()
+    {
+        string content = ContentCopy();
         using (var server = new StandInServer())
         {
             string data = AppRun.NewDataFolder();

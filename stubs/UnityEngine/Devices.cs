@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine's device and renderer side, kept plain: Camera, Renderer, AudioSource, WebCamTexture
-// (no cameras), Microphone (no devices), Input (no touches), Gyroscope, Handheld, and the Android bridge classes
-// (no Android here: calls return defaults).
+// (no camera, or one showing an image), Microphone (no devices), Input (no touches), Gyroscope, Handheld, and the
+// Android bridge classes (no Android here: calls return defaults).
 using System;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -42,13 +43,44 @@ namespace UnityEngine
 
     public sealed class WebCamTexture : Texture
     {
-        public static WebCamDevice[] devices { get { return new WebCamDevice[0]; } }
+        // The one camera's frame, rows bottom-up; null: no camera.
+        static Color[] frame;
+        static int frameWidth, frameHeight;
+
+        /// Stand-in only (EngineLoop.Configure): a camera whose frames are the image file's pixels, or, for null, no camera.
+        internal static void UseImage(string path)
+        {
+            frame = null;
+            if (path == null) return;
+            var image = new Texture2D(2, 2);
+            if (!image.LoadImage(File.ReadAllBytes(path))) throw new ArgumentException(path + ": not a PNG or JPEG image");
+            frame = Array.ConvertAll(image.GetPixels32(), c => new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f));
+            frameWidth = image.width; frameHeight = image.height;
+        }
+
+        public static WebCamDevice[] devices { get { return frame == null ? new WebCamDevice[0] : new[] { new WebCamDevice { name = "image" } }; } }
         public string deviceName { get; set; } = "";
         public bool isPlaying { get; private set; }
         public WebCamTexture(int requestedWidth, int requestedHeight) { w = h = 16; }
-        public void Play() { }
+        // Playing, the texture takes the frame's size, as a camera's does once its frames come.
+        public void Play()
+        {
+            if (frame == null) return;
+            isPlaying = true;
+            w = frameWidth; h = frameHeight;
+        }
         public void Stop() { isPlaying = false; }
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight) { return new Color[Math.Max(0, blockWidth * blockHeight)]; }
+        /// The block of the frame (rows bottom-up); pixels outside it, or of a camera not playing, are blank.
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            var block = new Color[Math.Max(0, blockWidth * blockHeight)];
+            if (!isPlaying) return block;
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++)
+                    if (x + i >= 0 && x + i < frameWidth && y + j >= 0 && y + j < frameHeight)
+                        block[j * blockWidth + i] = frame[(y + j) * frameWidth + x + i];
+            return block;
+        }
     }
 
     public static class Microphone

@@ -28,8 +28,10 @@ namespace UnityEngine
 
         public static bool IsQuit { get; private set; }
 
-        /// <summary>Resets the world and sets the data folder, the network state and the fixed step (0 = real time).</summary>
-        public static void Configure(string dataPath, NetworkReachability reachability = NetworkReachability.ReachableViaLocalAreaNetwork, float fixedStep = 0f)
+        /// <summary>Resets the world and sets the data folder, the network state, the fixed step (0 = real time) and the
+        /// camera's image (null = no camera).</summary>
+        public static void Configure(string dataPath, NetworkReachability reachability = NetworkReachability.ReachableViaLocalAreaNetwork, float fixedStep = 0f,
+            string cameraImage = null)
         {
             DestroyRoots(s => true);
             objects.Clear(); coroutines.Clear(); pendingDestroy.Clear(); pendingOps.Clear();
@@ -43,6 +45,7 @@ namespace UnityEngine
             Application.Configure(dataPath, reachability);
             PlayerPrefs.Load(Path.Combine(dataPath, "playerprefs.txt"));
             SceneManager.Reset();
+            WebCamTexture.UseImage(cameraImage);
         }
 
         /// <summary>Runs one frame; waits for its real-time slot unless a fixed step is set.</summary>
