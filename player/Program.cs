@@ -81,7 +81,8 @@ public static class Program
 
 /// <summary>
 /// The app's first scene: one GameObject named as StartCSWrap looks NeoStart up, holding the
-/// child lock timer that SwithScene reads, and NeoStart, whose Awake runs the start-up chain.
+/// child lock timer that SwithScene reads, NeoStart, whose Awake runs the start-up chain, and
+/// LogPlugin, which hands the analytics messages (start, duration, quit) to the log plug-in.
 /// </summary>
 public static class FirstScene
 {
@@ -90,6 +91,7 @@ public static class FirstScene
         var go = new GameObject(typeof(NeoStart).ToString().ToLower());
         go.AddComponent<ReventIndulgeSystemControl>();
         go.AddComponent<NeoStart>();
+        go.AddComponent<LogPlugin>();
         return go;
     }
 }

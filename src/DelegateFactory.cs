@@ -91,6 +91,7 @@ public static class DelegateFactory
         dict.Add(typeof(DG.Tweening.TweenCallback<System.Int32>), new DelegateValue(DG_Tweening_TweenCallback_int));
         dict.Add(typeof(VoidDelegate), new DelegateValue(VoidDelegate));
         dict.Add(typeof(System.Action<PluginsControl.ShareImageResultType>), new DelegateValue(System_Action_PluginsControl_ShareImageResultType));
+        dict.Add(typeof(Texture2DDelegate), new DelegateValue(Texture2DDelegate));
         dict.Add(typeof(GameObjectDelegate), new DelegateValue(GameObjectDelegate));
         dict.Add(typeof(BoolDelegate), new DelegateValue(BoolDelegate));
         dict.Add(typeof(IntStringDelegate), new DelegateValue(IntStringDelegate));
@@ -1896,6 +1897,38 @@ public static class DelegateFactory
         /// The share result enum is pushed through the enum overload of Push.
         /// </summary>
         public void Call(PluginsControl.ShareImageResultType param0)
+        {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    public static Delegate Texture2DDelegate(LuaFunction func)
+    {
+        if (func == null)
+        {
+            Texture2DDelegate ret = delegate
+            {
+                return;
+            };
+
+            return ret;
+        }
+        else
+        {
+            Texture2DDelegate_Event target = new Texture2DDelegate_Event(func);
+            Texture2DDelegate ret = target.Call;
+            return ret;
+        }
+    }
+
+    class Texture2DDelegate_Event : LuaDelegate
+    {
+        public Texture2DDelegate_Event(LuaFunction func) : base(func) { }
+
+        public void Call(UnityEngine.Texture2D param0)
         {
             func.BeginPCall();
             func.Push(param0);

@@ -9,6 +9,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         AnimationEventHandlerWrap.Register(L);
+        AnimEventWrap.Register(L);
         ARCommonPropertyCSWrapWrap.Register(L);
         ARCommonPropertyWrap.Register(L);
         AssetCreaterCSWrapWrap.Register(L);
@@ -23,22 +24,28 @@ public static class LuaBinder
         DownloadFacadeCSWrapWrap.Register(L);
         DownloadFacadeWrap.Register(L);
         DynParticleScalerWrap.Register(L);
+        EnumToolWrap.Register(L);
         ExtendCSharpWrap.Register(L);
         ExtendEasyARWrap.Register(L);
         ExtendVuforiaWrap.Register(L);
         FMOD_StudioSystemWrap.Register(L);
         GyroHelperWrap.Register(L);
+        I2ControllerWrap.Register(L);
+        LangUtilWrap.Register(L);
         LogicDriverCSWrapWrap.Register(L);
+        LogMgrWrap.Register(L);
         LuaComWrap.Register(L);
         MaterialFactoryWrap.Register(L);
         MicroPhoneInputWrap.Register(L);
         MonoEventWrap.Register(L);
+        MyZipHelperWrap.Register(L);
         NeoDownloadWrap.Register(L);
         NeoHTTPRequestWrap.Register(L);
         NeoHTTPUtilsWrap.Register(L);
         NeoHTTPWrap.Register(L);
         NeoStartWrap.Register(L);
         PhysicsEventListenerWrap.Register(L);
+        PluginsControlWrap.Register(L);
         ProfManagerCSWrapWrap.Register(L);
         ProfParserWrap.Register(L);
         ProfWrap.Register(L);
@@ -63,8 +70,10 @@ public static class LuaBinder
         StaticSubTableWrap.Register(L);
         UGUIManagerCSWrapWrap.Register(L);
         UGUIManagerWrap.Register(L);
+        UIEventListenerWrap.Register(L);
         UIRegisterPanelCSWrapWrap.Register(L);
         UIRegisterPanelWrap.Register(L);
+        UIWaitPanelWrap.Register(L);
         ValidateNeoDBWrap.Register(L);
         L.BeginModule("ARCommonProperty");
         ARCommonProperty_ARCameraModeWrap.Register(L);
@@ -204,6 +213,9 @@ public static class LuaBinder
         NeoHTTPRequest_FileParameterWrap.Register(L);
         NeoHTTPRequest_METHODWrap.Register(L);
         NeoHTTPRequest_ValidateInfoWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("PluginsControl");
+        PluginsControl_ShareImageResultTypeWrap.Register(L);
         L.EndModule();
         L.BeginModule("Prof");
         Prof_BookStateWrap.Register(L);

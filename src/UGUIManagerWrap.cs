@@ -4,7 +4,8 @@ using LuaInterface;
 /// <summary>
 /// UGUIManager as handed out by UGUIManagerCSWrap.Instance: the UI root and its camera, placing a
 /// book's own UI transforms in the draw order, and closing the loading screen that
-/// AbstractEnterScene opened (nothing in C# closes it).
+/// AbstractEnterScene opened (nothing in C# closes it). The message box, waiting and loading calls
+/// are static: UGUIManager.ShowDoubleMessage(title, content, confirm, cancel), no self.
 /// </summary>
 public class UGUIManagerWrap
 {
@@ -14,6 +15,12 @@ public class UGUIManagerWrap
 		L.RegFunction("RegisterUI", new LuaCSFunction(RegisterUI));
 		L.RegFunction("UnRegisterUI", new LuaCSFunction(UnRegisterUI));
 		L.RegFunction("GetShowingUICount", new LuaCSFunction(GetShowingUICount));
+		L.RegFunction("ShowFatalErrorUI", new LuaCSFunction(ShowFatalErrorUI));
+		L.RegFunction("ShowSingleMessage", new LuaCSFunction(ShowSingleMessage));
+		L.RegFunction("ShowWaiting", new LuaCSFunction(ShowWaiting));
+		L.RegFunction("ShowDoubleMessage", new LuaCSFunction(ShowDoubleMessage));
+		L.RegFunction("CloseMessageBox", new LuaCSFunction(CloseMessageBox));
+		L.RegFunction("ShowLoadingUI", new LuaCSFunction(ShowLoadingUI));
 		L.RegFunction("CloseLoadingUI", new LuaCSFunction(CloseLoadingUI));
 		L.RegFunction("__tostring", new LuaCSFunction(Lua_ToString));
 		// All nil until UGUIManager.Init has run.
@@ -70,6 +77,154 @@ public class UGUIManagerWrap
 			int o = obj.GetShowingUICount();
 			LuaDLL.lua_pushinteger(L, o);
 			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ShowFatalErrorUI(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			string arg0 = ToLua.CheckString(L, 1);
+			string arg1 = ToLua.CheckString(L, 2);
+			UGUIManager.ShowFatalErrorUI(arg0, arg1);
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ShowSingleMessage(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string arg0 = ToLua.CheckString(L, 1);
+			string arg1 = ToLua.CheckString(L, 2);
+			VoidDelegate arg2 = null;
+			LuaTypes funcType3 = LuaDLL.lua_type(L, 3);
+
+			if (funcType3 != LuaTypes.LUA_TFUNCTION)
+			{
+				 arg2 = (VoidDelegate)ToLua.CheckObject(L, 3, typeof(VoidDelegate));
+			}
+			else
+			{
+				LuaFunction func = ToLua.ToLuaFunction(L, 3);
+				arg2 = DelegateFactory.CreateDelegate(typeof(VoidDelegate), func) as VoidDelegate;
+			}
+
+			UGUIManager.ShowSingleMessage(arg0, arg1, arg2);
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ShowWaiting(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 0);
+			UGUIManager.ShowWaiting();
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ShowDoubleMessage(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 4);
+			string arg0 = ToLua.CheckString(L, 1);
+			string arg1 = ToLua.CheckString(L, 2);
+			VoidDelegate arg2 = null;
+			LuaTypes funcType3 = LuaDLL.lua_type(L, 3);
+
+			if (funcType3 != LuaTypes.LUA_TFUNCTION)
+			{
+				 arg2 = (VoidDelegate)ToLua.CheckObject(L, 3, typeof(VoidDelegate));
+			}
+			else
+			{
+				LuaFunction func = ToLua.ToLuaFunction(L, 3);
+				arg2 = DelegateFactory.CreateDelegate(typeof(VoidDelegate), func) as VoidDelegate;
+			}
+
+			VoidDelegate arg3 = null;
+			LuaTypes funcType4 = LuaDLL.lua_type(L, 4);
+
+			if (funcType4 != LuaTypes.LUA_TFUNCTION)
+			{
+				 arg3 = (VoidDelegate)ToLua.CheckObject(L, 4, typeof(VoidDelegate));
+			}
+			else
+			{
+				LuaFunction func = ToLua.ToLuaFunction(L, 4);
+				arg3 = DelegateFactory.CreateDelegate(typeof(VoidDelegate), func) as VoidDelegate;
+			}
+
+			UGUIManager.ShowDoubleMessage(arg0, arg1, arg2, arg3);
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int CloseMessageBox(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 0);
+			UGUIManager.CloseMessageBox();
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ShowLoadingUI(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			VoidDelegate arg0 = null;
+			LuaTypes funcType1 = LuaDLL.lua_type(L, 1);
+
+			if (funcType1 != LuaTypes.LUA_TFUNCTION)
+			{
+				 arg0 = (VoidDelegate)ToLua.CheckObject(L, 1, typeof(VoidDelegate));
+			}
+			else
+			{
+				LuaFunction func = ToLua.ToLuaFunction(L, 1);
+				arg0 = DelegateFactory.CreateDelegate(typeof(VoidDelegate), func) as VoidDelegate;
+			}
+
+			UGUIManager.ShowLoadingUI(arg0);
+			return 0;
 		}
 		catch(Exception e)
 		{

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's device and renderer side, kept plain: Camera, Renderer, AudioSource, WebCamTexture
 // (no camera, or one showing an image), Microphone (no devices), Input (no touches), Gyroscope, Handheld, and the
-// Android bridge classes (no Android here: calls return defaults).
+// Android bridge classes (no Android here: calls print themselves and return new bridge objects or defaults).
 using System;
 using System.IO;
 
@@ -124,14 +124,22 @@ namespace UnityEngine
         }
     }
 
-    // No Android here: the bridge objects exist, their calls do nothing and return defaults.
+    // No Android here: each call prints its class, method and arguments; one whose result is a bridge object gives a
+    // new AndroidJavaObject for that class, any other result is the default.
     public class AndroidJavaObject : IDisposable
     {
-        public AndroidJavaObject(string className, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+        readonly string className;
+        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public T Call<T>(string methodName, params object[] args) { return Result<T>(methodName, args); }
+        public T CallStatic<T>(string methodName, params object[] args) { return Result<T>(methodName, args); }
         public T GetStatic<T>(string fieldName) { return default(T); }
         public void Dispose() { }
+
+        T Result<T>(string methodName, object[] args)
+        {
+            Debug.Print("[Android] " + className + "." + methodName + "(" + string.Join(", ", args) + ")");
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(className) : default(T);
+        }
     }
     public class AndroidJavaClass : AndroidJavaObject
     {
