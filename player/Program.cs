@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -32,8 +33,9 @@ public static class Program
                 case "--fixed-step": step = float.Parse(args[i + 1], CultureInfo.InvariantCulture); break;
                 case "--seconds": seconds = float.Parse(args[i + 1], CultureInfo.InvariantCulture); break;
                 case "--camera-image": cameraImage = args[i + 1]; break;
+                case "--microphone": Microphone.UseFile(Path.GetFullPath(args[i + 1])); break;
                 default:
-                    Console.Error.WriteLine("usage: Player [--data DIR] [--reachability none|mobile|lan] [--fixed-step SECONDS] [--seconds N] [--camera-image FILE]");
+                    Console.Error.WriteLine("usage: Player [--data DIR] [--reachability none|mobile|lan] [--fixed-step SECONDS] [--seconds N] [--camera-image FILE] [--microphone FILE]");
                     return 2;
             }
         }
@@ -229,9 +231,18 @@ public static class Commands
         data.pointerEnter = target;
         ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerEnterHandler);
         data.pointerPress = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler);
-        if (seconds > 0f)
+        // Held for the seconds of game time and of wall-clock time both, as a press in Unity lasts
+        // for Time.realtimeSinceStartup too; the frames never run ahead of the wall clock meanwhile.
+        var held = Stopwatch.StartNew();
+        float down = Time.time;
+        while (!EngineLoop.IsQuit && (Time.time - down < seconds || held.Elapsed.TotalSeconds < seconds))
         {
-            EngineLoop.Run(seconds);
+            double ahead = Time.time - down - held.Elapsed.TotalSeconds;
+            if (ahead > 0)
+            {
+                Thread.Sleep(TimeSpan.FromSeconds(ahead));
+            }
+            EngineLoop.Frame();
         }
         ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerUpHandler);
         ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerClickHandler);

@@ -2,13 +2,13 @@ using LuaInterface;
 using UnityEngine;
 
 /// <summary>
-/// A plain stand-in for the device plug-in that records speech and has it recognised: it records
-/// through the Microphone, and as there is no recognition service here, the text handed to Lua is
-/// empty.
+/// Records speech through the Microphone and has the speech-recognition service recognise it.
 /// </summary>
 public class MicroPhoneClass : MonoBehaviour
 {
     public static MicroPhoneClass Instance;
+
+    private AudioClip _clip;
 
     void Awake()
     {
@@ -17,18 +17,27 @@ public class MicroPhoneClass : MonoBehaviour
 
     public void StartRecord()
     {
-        Microphone.Start(null, false, 10, 16000);
+        _clip = Microphone.Start(null, false, 10, 16000);
     }
 
     /// <summary>
-    /// Ends the recording and calls func with the recognised text.
+    /// Ends the recording, hands it as PCM (trailing silence trimmed) and lan to the service and
+    /// calls func with the text it recognised; with nothing recorded the text is empty.
     /// </summary>
     public void StopRecord(string lan, LuaFunction func)
     {
         Microphone.End(null);
+        string text = string.Empty;
+        if (_clip != null)
+        {
+            float[] samples = new float[_clip.samples * _clip.channels];
+            _clip.GetData(samples, 0);
+            text = SpeechRecognition.Recognize(vformatfactor.Convert2PcmByte(samples), _clip.frequency, lan);
+            _clip = null;
+        }
         if (func != null)
         {
-            func.Call(string.Empty);
+            func.Call(text);
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's asset types: Texture, Texture2D (PNG/JPEG decoding with StbImageSharp), RenderTexture,
 // Sprite, Material, Shader, ShaderVariantCollection, AudioClip, Font, Mesh, RectOffset.
 using System;
+using System.Collections.Generic;
 using System.Text;
 using StbImageSharp;
 
@@ -124,23 +125,32 @@ namespace UnityEngine
         public void WarmUp() { }
     }
 
+    /// Keeps the texture offsets and scales set on it, by texture name.
     public class Material : Object
     {
+        readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+        readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
         public Texture mainTexture { get; set; }
-        public void SetTextureOffset(string name, Vector2 value) { }
-        public void SetTextureScale(string name, Vector2 value) { }
+        public void SetTextureOffset(string name, Vector2 value) { offsets[name] = value; }
+        public Vector2 GetTextureOffset(string name) { return offsets.TryGetValue(name, out Vector2 v) ? v : Vector2.zero; }
+        public void SetTextureScale(string name, Vector2 value) { scales[name] = value; }
+        public Vector2 GetTextureScale(string name) { return scales.TryGetValue(name, out Vector2 v) ? v : new Vector2(1f, 1f); }
     }
 
-    /// No clip is recorded or loaded here (the microphone has no devices): a clip holds no samples.
+    /// A clip is only recorded here (Microphone): mono, the samples it was recorded with.
     public sealed class AudioClip : Object
     {
         public delegate void PCMReaderCallback(float[] data);
         public delegate void PCMSetPositionCallback(int position);
-        public int samples { get { return 0; } }
+        readonly float[] data;
+        internal AudioClip(float[] data, int frequency) { this.data = data; this.frequency = frequency; }
+        public int samples { get { return data.Length; } }
         public int channels { get { return 1; } }
+        public int frequency { get; private set; }
         public bool GetData(float[] buffer, int offsetSamples)
         {
             Array.Clear(buffer, 0, buffer.Length);
+            Array.Copy(data, offsetSamples, buffer, 0, Math.Max(0, Math.Min(buffer.Length, data.Length - offsetSamples)));
             return true;
         }
     }

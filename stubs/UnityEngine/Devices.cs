@@ -1,8 +1,10 @@
 // Stand-in for UnityEngine's device and renderer side, kept plain: Camera, Renderer, AudioSource, WebCamTexture
-// (no camera, or one showing an image), Microphone (no devices), Input (no touches), Gyroscope, Handheld, and the
-// Android bridge classes (no Android here: calls print themselves and return new bridge objects or defaults).
+// (no camera, or one showing an image), Microphone (a WAV file as its one device, or none), Input (no touches),
+// Gyroscope, Handheld, and the Android bridge classes (no Android here: calls print themselves and return new
+// bridge objects or defaults).
 using System;
 using System.IO;
+using System.Text;
 
 namespace UnityEngine
 {
@@ -83,12 +85,63 @@ namespace UnityEngine
         }
     }
 
+    // With a WAV file given (UseFile, the player's --microphone) there is one device, whose recording is the file's
+    // samples, mono at the file's rate, at most lengthSec of them; without one there is no device.
     public static class Microphone
     {
-        public static string[] devices { get { return new string[0]; } }
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) { return false; }
+        static string wavFile;
+        static bool recording;
+
+        /// Stand-in only (not Unity API): the WAV file the one device records, or null for no device.
+        public static void UseFile(string path) { wavFile = path; }
+
+        public static string[] devices { get { return wavFile == null ? new string[0] : new[] { Path.GetFileName(wavFile) }; } }
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+        {
+            if (wavFile == null) return null;
+            recording = true;
+            return Record(File.ReadAllBytes(wavFile), lengthSec);
+        }
+        public static void End(string deviceName) { recording = false; }
+        public static bool IsRecording(string deviceName) { return recording; }
+
+        // The chunks of a RIFF WAVE: "fmt " (PCM 8/16-bit or 32-bit float), then "data", its channels averaged.
+        static AudioClip Record(byte[] wav, int lengthSec)
+        {
+            int format = 1, channels = 1, rate = 0, bits = 16;
+            for (int at = 12; at + 8 <= wav.Length; )
+            {
+                string id = Encoding.ASCII.GetString(wav, at, 4);
+                int size = BitConverter.ToInt32(wav, at + 4);
+                if (id == "fmt ")
+                {
+                    format = BitConverter.ToInt16(wav, at + 8);
+                    channels = BitConverter.ToInt16(wav, at + 10);
+                    rate = BitConverter.ToInt32(wav, at + 12);
+                    bits = BitConverter.ToInt16(wav, at + 22);
+                }
+                else if (id == "data")
+                {
+                    int width = bits / 8;
+                    var samples = new float[Math.Min(Math.Min(size, wav.Length - at - 8) / (width * channels), lengthSec * rate)];
+                    for (int i = 0; i < samples.Length; i++)
+                    {
+                        for (int c = 0; c < channels; c++) samples[i] += Sample(wav, at + 8 + (i * channels + c) * width, format, bits) / channels;
+                    }
+                    return new AudioClip(samples, rate);
+                }
+                at += 8 + size + (size & 1);
+            }
+            throw new InvalidDataException("Microphone: " + wavFile + " has no WAVE data");
+        }
+
+        static float Sample(byte[] wav, int at, int format, int bits)
+        {
+            if (format == 3 && bits == 32) return BitConverter.ToSingle(wav, at);
+            if (format == 1 && bits == 16) return BitConverter.ToInt16(wav, at) / 32768f;
+            if (format == 1 && bits == 8) return (wav[at] - 128) / 128f;
+            throw new InvalidDataException("Microphone: " + wavFile + " is neither 8/16-bit PCM nor 32-bit float");
+        }
     }
 
     public enum TouchPhase { Moved }

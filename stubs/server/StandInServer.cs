@@ -2,8 +2,8 @@
 // version table (version_pocketvehicle2.json), the base package and the projects' packages. Plain http
 // on 127.0.0.1. The packages are built at Start from a content folder:
 //   content/base/          the files the app finds under <data>/zhaozhao/ (ui/..., font/..., rawpng/...)
-//   content/<project>/<sub>/   one book of a project, laid out as under <data>/<project>/;
-//                          "common" is the project's common sub (may be absent)
+//   content/<project>/<sub>/   one book of a project, laid out as under <data>/<project>/ (a .pdf there is the
+//                          book's PDF, named in PDFName); "common" is the project's common sub (may be absent)
 //   content/<project>/data/    the named entries of the project's data.bytes (at least one)
 using System;
 using System.Collections.Concurrent;
@@ -184,6 +184,7 @@ namespace Server
         private class Sub
         {
             public string ID;
+            public string PDFName = "";
             public SortedDictionary<string, byte[]> Files = new SortedDictionary<string, byte[]>(StringComparer.Ordinal);
         }
 
@@ -208,7 +209,7 @@ namespace Server
                 Project project = new Project { ID = Path.GetFileName(projectDir), IsBook = true };
                 foreach (string subDir in SortedDirs(projectDir).Where(d => Path.GetFileName(d) != "data" && Path.GetFileName(d) != "common"))
                 {
-                    project.Subs.Add(new Sub { ID = Path.GetFileName(subDir), Files = PackFolder(subDir) });
+                    project.Subs.Add(new Sub { ID = Path.GetFileName(subDir), Files = PackFolder(subDir), PDFName = PdfName(subDir) });
                 }
                 project.Subs.Add(new Sub { ID = "common", Files = PackFolder(Path.Combine(projectDir, "common")) });
                 projects.Add(project);
@@ -248,6 +249,15 @@ namespace Server
         private static IEnumerable<string> SortedDirs(string dir)
         {
             return Directory.Exists(dir) ? Directory.GetDirectories(dir).OrderBy(d => d, StringComparer.Ordinal) : Enumerable.Empty<string>();
+        }
+
+        /// <summary>
+        /// The book's PDF: the first .pdf file of its folder, by its name under the folder that the
+        /// book's files unzip into (where PrintPDF opens it), or "" when it has none.
+        /// </summary>
+        private static string PdfName(string dir)
+        {
+            return Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories).Select(f => RelativeName(dir, f)).OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault() ?? "";
         }
 
         /// <summary>
@@ -424,7 +434,7 @@ namespace Server
                             w.WriteString("ActivationID", sub.ID);
                             w.WriteString("PackageID", sub.ID);
                             w.WriteString("IAPID", "");
-                            w.WriteString("PDFName", "");
+                            w.WriteString("PDFName", sub.PDFName);
                             w.WriteBoolean("HasLangs", false);
                             w.WriteNumber("MiniCode", 0);
                             w.WriteBoolean("ActivateInside", false);
