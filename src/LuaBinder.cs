@@ -63,6 +63,7 @@ public static class LuaBinder
         SpecifyDownloadWrap.Register(L);
         StartCSWrapWrap.Register(L);
         StaticBundlesCSWrapWrap.Register(L);
+        StaticConstWrap.Register(L);
         StaticDataCSWrapWrap.Register(L);
         StaticDatasWrap.Register(L);
         StaticLogicTableWrap.Register(L);

@@ -5,6 +5,7 @@
 //   content/<project>/<sub>/   one book of a project, laid out as under <data>/<project>/ (a .pdf there is the
 //                          book's PDF, named in PDFName); "common" is the project's common sub (may be absent)
 //   content/<project>/data/    the named entries of the project's data.bytes (at least one)
+// Beside them it answers as the account service (AccountService.cs) and the licence server (LicenceServer.cs).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -61,6 +62,11 @@ namespace Server
         /// One line per request: "GET /path 200".
         /// </summary>
         public readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
+
+        /// <summary>
+        /// The account service, at the version table's user_change_url and LoginCtroller's login.do.
+        /// </summary>
+        public readonly AccountService Account = new AccountService();
 
         private HttpListener _listener;
         private Dictionary<string, byte[]> _packages;
@@ -142,6 +148,7 @@ namespace Server
             int status = 200;
             string type = "application/octet-stream";
             byte[] body;
+            string answer;
             if (path.EndsWith("/" + IPInfoName))
             {
                 body = _ipInfoJson;
@@ -150,6 +157,11 @@ namespace Server
             else if (path.EndsWith("/" + VersionName))
             {
                 body = _versionJson;
+                type = "application/json; charset=utf-8";
+            }
+            else if ((answer = Account.Answer(context.Request) ?? LicenceServer.Answer(path)) != null)
+            {
+                body = Encoding.UTF8.GetBytes(answer);
                 type = "application/json; charset=utf-8";
             }
             else
@@ -384,10 +396,10 @@ namespace Server
                     w.WriteString("download_baseurl", download);
                     w.WriteString("download_baseurl_aws", downloadAws);
                     w.WriteString("user_change_url", BaseUrl);
-                    w.WriteString("chk_url_cdn_https", BaseUrl);
-                    w.WriteString("reg_chk_url_cdn_https", BaseUrl);
-                    w.WriteString("avt_url_cdn_https", BaseUrl);
-                    w.WriteString("reg_avt_url_cdn_https", BaseUrl);
+                    w.WriteString("chk_url_cdn_https", BaseUrl + LicenceServer.CheckPath);
+                    w.WriteString("reg_chk_url_cdn_https", BaseUrl + LicenceServer.RegCheckPath);
+                    w.WriteString("avt_url_cdn_https", BaseUrl + LicenceServer.ActivatePath);
+                    w.WriteString("reg_avt_url_cdn_https", BaseUrl + LicenceServer.RegActivatePath);
                     w.WriteString("iap_url_cdn", BaseUrl);
                     w.WriteString("iap_url_aws", BaseUrl);
                     w.WriteString("APKUrl", BaseUrl + "/app/pocketvehicle.apk");
