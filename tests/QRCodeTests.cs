@@ -14,7 +14,7 @@ public class QRCodeTests
     const string Code = "9787000000001";
 
     [Fact]
-    public void ABooksQRCheckDecodesTheCameraImageAndGoesOnToTheActivation()
+    public void ABooksQRCheckDecodesTheCameraImageAndGoesOnToTheRefusedActivation()
     {
         string content = DownloadTests.ContentCopy();
         File.WriteAllText(Path.Combine(content, "pocketvehicle/021611/lua/Main.lua"), @"
@@ -28,12 +28,12 @@ end");
         using (var server = new StandInServer())
         {
             server.Start(0, content);
-            output = AppRun.Player(AppRun.NewDataFolder(), FreshStart.Setting(server), new[] { ("CheckFailed", "quit\n") },
+            output = AppRun.Player(AppRun.NewDataFolder(), FreshStart.Setting(server), new[] { ("CheckState OnlineCheckFailed", "quit\n") },
                 "--camera-image", image);
         }
 
         string[] steps = output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("CheckState ") || l.StartsWith("qr decode:")).ToArray();
-        Assert.Equal(new[] { "CheckState Init", "qr decode:<" + Code + ">", "CheckState Check" }, steps.Take(3));
+        Assert.Equal(new[] { "CheckState Init", "qr decode:<" + Code + ">", "CheckState Check", "CheckState OnlineCheckFailed" }, steps.Take(4));
     }
 
     /// <summary>A PNG of the QR code, as ZXing.Net's writer makes it.</summary>

@@ -1,9 +1,7 @@
 -- A book's Main.lua that reaches the app's own parts through their wraps: a screenshot through
 -- PluginsControl, AnimEvent's actions, a click and a long press with UIEventListener on an object
 -- under the UI root, the wait panel, an album-enter message and a double message box.
--- This folder goes over the served book's (content/pocketvehicle/021611, see README): a panel of the
--- app first opened in a book loads from the book's folder, so the book brings the wait panel's
--- (blank) bundle, ui/uipanelwait.bytes.
+-- This folder goes over the served book's (content/pocketvehicle/021611, see README).
 
 function Main()
     local typeof = LuaFramework.LuaHelper.GetType
@@ -23,8 +21,13 @@ function Main()
     UIEventListener.RegisterOnClick(button, function(target, position) print("click: " .. tostring(target)) end)
     UIEventListener.RegisterOnLongPress(button, 1, function(target) print("long press: " .. tostring(target)) end)
 
+    -- The panel's bundle is in the base: the asset root is the base's while it loads.
     local wait = UIWaitPanel.Instance
-    wait:Init(function() print("wait panel open: " .. tostring(wait:Show())) end)
+    StaticConst.ForceUseZhaozhaoAsset = true
+    wait:Init(function()
+        StaticConst.ForceUseZhaozhaoAsset = false
+        print("wait panel open: " .. tostring(wait:Show()))
+    end)
 
     LogMgr.Instance:LogAlbumEnter("021611")
 
