@@ -1,8 +1,10 @@
 // Stand-in for UnityEngine's device and renderer side, kept plain: Camera, Renderer, AudioSource, WebCamTexture
-// (no camera, or one showing an image), Microphone (a WAV file as its one device, or none), Input (no touches),
+// (no camera, or one showing an image), Microphone (a WAV file as its one device, or none), Input (the touches and
+// axes the player sets, none otherwise),
 // Gyroscope, Handheld, and the Android bridge classes (no Android here: calls print themselves and return new
 // bridge objects or defaults).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -144,10 +146,11 @@ namespace UnityEngine
         }
     }
 
-    public enum TouchPhase { Moved }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
     public struct Touch
     {
         public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -162,9 +165,21 @@ namespace UnityEngine
     {
         static readonly Gyroscope gyroField = new Gyroscope();
         public static Gyroscope gyro { get { return gyroField; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch GetTouch(int index) { throw new ArgumentException("GetTouch(" + index + "): there are no touches here"); }
-        public static float GetAxis(string axisName) { return 0f; }
+        static Touch[] touches = new Touch[0];
+        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+
+        /// Stand-in only (not Unity API): this frame's touches, as the player's commands set them; none by default.
+        public static void SetTouches(params Touch[] current) { touches = current ?? new Touch[0]; }
+        /// Stand-in only (not Unity API): an axis's value, e.g. "Mouse ScrollWheel"; 0 where none is set.
+        public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
+
+        public static int touchCount { get { return touches.Length; } }
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= touches.Length) throw new ArgumentException("GetTouch(" + index + "): there are " + touches.Length + " touches");
+            return touches[index];
+        }
+        public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float value) ? value : 0f; }
     }
 
     public enum FullScreenMovieControlMode { CancelOnInput }
