@@ -3,7 +3,8 @@ using LuaInterface;
 
 /// <summary>
 /// Lua binding for PluginsControl: screenshots (the sized one hands the texture to its callback), video
-/// recording and saving, sharing, the camera flip and restarts, and the movie it plays.
+/// recording and saving, sharing, the camera flip and restarts, and the movie it plays; its public fields (the
+/// inspector's WeChat plug-in and movie player among them) with getters and setters.
 /// </summary>
 public class PluginsControlWrap
 {
@@ -23,6 +24,12 @@ public class PluginsControlWrap
 		L.RegFunction("Audio_Back", Audio_Back);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
+		L.RegVar("Instance", get_Instance, set_Instance);
+		L.RegVar("SharePicture", get_SharePicture, set_SharePicture);
+		L.RegVar("PictureShot", get_PictureShot, set_PictureShot);
+		L.RegVar("wechatplugins", get_wechatplugins, set_wechatplugins);
+		L.RegVar("ScreenShotCallback", get_ScreenShotCallback, set_ScreenShotCallback);
+		L.RegVar("mediaPlay", get_mediaPlay, set_mediaPlay);
 		L.EndClass();
 	}
 
@@ -295,5 +302,236 @@ public class PluginsControlWrap
 		}
 
 		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_Instance(IntPtr L)
+	{
+		try
+		{
+			ToLua.Push(L, PluginsControl.Instance);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_SharePicture(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			UnityEngine.Texture2D ret = obj.SharePicture;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index SharePicture on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_PictureShot(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			CaptureAndSave ret = obj.PictureShot;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index PictureShot on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_wechatplugins(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			WeChatPluginScript ret = obj.wechatplugins;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index wechatplugins on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_ScreenShotCallback(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			Texture2DDelegate ret = obj.ScreenShotCallback;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index ScreenShotCallback on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_mediaPlay(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			MediaPlayerCtrl ret = obj.mediaPlay;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index mediaPlay on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_Instance(IntPtr L)
+	{
+		try
+		{
+			PluginsControl arg0 = (PluginsControl)ToLua.CheckUnityObject(L, 2, typeof(PluginsControl));
+			PluginsControl.Instance = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_SharePicture(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			UnityEngine.Texture2D arg0 = (UnityEngine.Texture2D)ToLua.CheckUnityObject(L, 2, typeof(UnityEngine.Texture2D));
+			obj.SharePicture = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index SharePicture on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_PictureShot(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			CaptureAndSave arg0 = (CaptureAndSave)ToLua.CheckUnityObject(L, 2, typeof(CaptureAndSave));
+			obj.PictureShot = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index PictureShot on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_wechatplugins(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			WeChatPluginScript arg0 = (WeChatPluginScript)ToLua.CheckUnityObject(L, 2, typeof(WeChatPluginScript));
+			obj.wechatplugins = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index wechatplugins on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_ScreenShotCallback(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			Texture2DDelegate arg0 = null;
+			LuaTypes funcType2 = LuaDLL.lua_type(L, 2);
+
+			if (funcType2 != LuaTypes.LUA_TFUNCTION)
+			{
+				 arg0 = (Texture2DDelegate)ToLua.CheckObject(L, 2, typeof(Texture2DDelegate));
+			}
+			else
+			{
+				LuaFunction func = ToLua.ToLuaFunction(L, 2);
+				arg0 = DelegateFactory.CreateDelegate(typeof(Texture2DDelegate), func) as Texture2DDelegate;
+			}
+
+			obj.ScreenShotCallback = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index ScreenShotCallback on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_mediaPlay(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			PluginsControl obj = (PluginsControl)o;
+			MediaPlayerCtrl arg0 = (MediaPlayerCtrl)ToLua.CheckUnityObject(L, 2, typeof(MediaPlayerCtrl));
+			obj.mediaPlay = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index mediaPlay on a nil value" : e.Message);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,8 +10,8 @@ using Xunit;
 
 /// <summary>
 /// The app's own parts that a book's Lua reaches through their wraps, and the first scene's LogPlugin:
-/// the screenshot and AnimEvent's actions through LogicDriver in this process, the rest from the
-/// start, on the book of tests/parts (see PartsRun).
+/// the screenshot, a share, LangUtil's language and AnimEvent's actions through LogicDriver in this process,
+/// the rest from the start, on the book of tests/parts (see PartsRun).
 /// </summary>
 public class PartsTests
 {
@@ -29,6 +30,47 @@ function Shot() return shot end");
 
         var shot = (Texture2D)LogicDriverCSWrap.CallFunction("luabook", "Shot")[0];
         Assert.Equal((64, 32), (shot.width, shot.height));
+    }
+
+    [Fact]
+    public void AShareFromLuaWithTheInspectorsFieldsSetFindsNoWeChatAndSharesThePicture()
+    {
+        LuaTests.EnterBook(@"
+function Main()
+    local typeof = LuaFramework.LuaHelper.GetType
+    local go = UnityEngine.GameObject.New('share')
+    go:AddComponent(typeof('CaptureAndSave'))
+    local pc = go:AddComponent(typeof('PluginsControl'))
+    pc.wechatplugins = go:AddComponent(typeof('WeChatPluginScript'))
+    pc.mediaPlay = go:AddComponent(typeof('MediaPlayerCtrl'))
+    pc:PlayAudio('movie.mp4', go)
+    pc:Audio_Back()
+    pc:ScreenShotWithSize(0, 0, 64, 32, function(texture) end)
+    pc:ShareImage(function(result) shared = result end)
+    sure = pc:SureShare()
+end
+function Shared() return shared, sure, PluginsControl.Instance end");
+        EngineLoop.Run(0.2f);
+
+        object[] r = LogicDriverCSWrap.CallFunction("luabook", "Shared");
+        Assert.Equal(new object[] { PluginsControl.ShareImageResultType.ShareNotInstallWechat, true }, r[..2]);
+        Assert.Same(GameObject.Find("share").GetComponent<PluginsControl>(), r[2]);
+    }
+
+    [Fact]
+    public void GetLocalLangFromLuaGivesTheCulturesLanguage()
+    {
+        LuaTests.EnterBook("function Main() end function Lang() return LangUtil.GetLocalLang() end");
+        CultureInfo culture = CultureInfo.CurrentUICulture;
+        CultureInfo.CurrentUICulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(LangUtil.Langue.de, LogicDriverCSWrap.CallFunction("luabook", "Lang")[0]);
+        }
+        finally
+        {
+            CultureInfo.CurrentUICulture = culture;
+        }
     }
 
     /// <summary>

@@ -2,7 +2,7 @@
 // (no camera, or one showing an image), Microphone (a WAV file as its one device, or none), Input (the touches and
 // axes the player sets, none otherwise),
 // Gyroscope, Handheld, and the Android bridge classes (no Android here: calls print themselves and return new
-// bridge objects or defaults).
+// bridge objects or defaults; java.util.Locale's getLanguage gives the culture's two-letter language).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -193,7 +193,8 @@ namespace UnityEngine
     }
 
     // No Android here: each call prints its class, method and arguments; one whose result is a bridge object gives a
-    // new AndroidJavaObject for that class, any other result is the default.
+    // new AndroidJavaObject for that class, java.util.Locale's getLanguage the two-letter code of the culture
+    // Application.systemLanguage reads (LANG), any other result is the default.
     public class AndroidJavaObject : IDisposable
     {
         readonly string className;
@@ -206,6 +207,8 @@ namespace UnityEngine
         T Result<T>(string methodName, object[] args)
         {
             Debug.Print("[Android] " + className + "." + methodName + "(" + string.Join(", ", args) + ")");
+            if (className == "java.util.Locale" && methodName == "getLanguage")
+                return (T)(object)System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
             return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(className) : default(T);
         }
     }
