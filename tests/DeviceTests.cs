@@ -73,43 +73,66 @@ public class DeviceTests
         Assert.False(panel.IsShow);
     }
 
-    [Fact]
-    public void ARecordingReachesTheSpeechServiceAsPcmWithoutItsTrailingSilenceAndLuaGetsTheAnswer()
+    /// <summary>
+    /// Main starts the recording; Update ends it with lan once `after` seconds of game time have passed,
+    /// and Answer gives the text the Lua got, in brackets.
+    /// </summary>
+    static string Record(string wav, float after, string lan, StringWriter printed)
     {
-        short[] voiced = { 1000, -2000, 0, 3000 };
-        string wav = Path.Combine(AppRun.NewDataFolder(), "speech.wav");
-        var pcm = new MemoryStream();
-        var w = new BinaryWriter(pcm);
-        w.Write("RIFF".ToCharArray()); w.Write(36 + 2 * (voiced.Length + 800)); w.Write("WAVEfmt ".ToCharArray());
-        w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-        w.Write("data".ToCharArray()); w.Write(2 * (voiced.Length + 800));
-        foreach (short sample in voiced.Concat(new short[800]))
-        {
-            w.Write(sample);
-        }
-        File.WriteAllBytes(wav, pcm.ToArray());
         TextWriter console = Console.Out;
-        var printed = new StringWriter();
         Microphone.UseFile(wav);
         Console.SetOut(printed);
         try
         {
             LuaTests.EnterBook(@"
-function Main()
-    ExtendCSharp.StartRecord()
-    ExtendCSharp.EndRecord(function(text) answer = '[' .. text .. ']' end, 'zh')
+t = 0
+function Main() ExtendCSharp.StartRecord() end
+function Update(dt)
+    t = t + dt
+    if t >= " + after + @" and not ended then
+        ended = true
+        ExtendCSharp.EndRecord(function(text) answer = '[' .. text .. ']' end, '" + lan + @"')
+    end
 end
-function Answer() return answer end");
-            EngineLoop.Run(0.5f, () => LogicDriverCSWrap.CallFunction("luabook", "Answer")[0] != null);
+function Answer() return answer end", 0.25f);
+            EngineLoop.Run(after + 1f, () => LogicDriverCSWrap.CallFunction("luabook", "Answer")[0] != null);
         }
         finally
         {
             Console.SetOut(console);
             Microphone.UseFile(null);
         }
+        return (string)LogicDriverCSWrap.CallFunction("luabook", "Answer")[0];
+    }
 
-        Assert.Contains("[SpeechRecognition] " + 2 * voiced.Length + " bytes of PCM at 8000 Hz, language zh", printed.ToString());
-        Assert.Equal("[]", LogicDriverCSWrap.CallFunction("luabook", "Answer")[0]);
+    [Fact]
+    public void SpeechMadeByEspeakAndRecordedAsLongAsItLastsComesBackToLuaAsItsWords()
+    {
+        string wav = Path.Combine(AppRun.NewDataFolder(), "yes.wav");
+        System.Diagnostics.Process.Start("espeak-ng", new[] { "-w", wav, "yes" }).WaitForExit();
+
+        Assert.Equal("[yes]", Record(wav, 1f, "en", new StringWriter()));
+    }
+
+    [Fact]
+    public void ARecordingEndedEarlyHandsTheServiceOnlyWhatWasHeardAtTheAskedFrequency()
+    {
+        string wav = Path.Combine(AppRun.NewDataFolder(), "speech.wav");
+        var pcm = new MemoryStream();
+        var w = new BinaryWriter(pcm);
+        w.Write("RIFF".ToCharArray()); w.Write(36 + 2 * 16000); w.Write("WAVEfmt ".ToCharArray());
+        w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+        w.Write("data".ToCharArray()); w.Write(2 * 16000);
+        for (int i = 0; i < 16000; i++)
+        {
+            w.Write((short)1000);
+        }
+        File.WriteAllBytes(wav, pcm.ToArray());
+        var printed = new StringWriter();
+
+        Assert.Equal("[]", Record(wav, 0.5f, "zh", printed));
+        Assert.Contains("[SpeechRecognition] 16000 bytes of PCM at 16000 Hz, language zh", printed.ToString());
+        Assert.Contains("[SpeechRecognition] no model is served here for zh", printed.ToString());
     }
 
     [Fact]

@@ -87,12 +87,17 @@ namespace UnityEngine
         }
     }
 
-    // With a WAV file given (UseFile, the player's --microphone) there is one device, whose recording is the file's
-    // samples, mono at the file's rate, at most lengthSec of them; without one there is no device.
+    // With a WAV file given (UseFile, the player's --microphone) there is one device, which hears the file's samples,
+    // mono, from the start of each recording; without one there is no device. The clip that Start returns is at the
+    // frequency asked (the file resampled) and lengthSec long; at End it holds what was heard for the game time since
+    // Start, up to its length, and is silent past that, as a Unity clip is past its recording position.
     public static class Microphone
     {
         static string wavFile;
         static bool recording;
+        static float[] heard, clipData;
+        static int heardRate, clipRate;
+        static float started;
 
         /// Stand-in only (not Unity API): the WAV file the one device records, or null for no device.
         public static void UseFile(string path) { wavFile = path; }
@@ -102,15 +107,34 @@ namespace UnityEngine
         {
             if (wavFile == null) return null;
             recording = true;
-            return Record(File.ReadAllBytes(wavFile), lengthSec);
+            heard = Read(File.ReadAllBytes(wavFile), out heardRate);
+            clipData = new float[lengthSec * frequency];
+            clipRate = frequency;
+            started = Time.time;
+            return new AudioClip(clipData, frequency);
         }
-        public static void End(string deviceName) { recording = false; }
+        // The clip gets the file's samples for the time recorded, linearly interpolated at the clip's rate.
+        public static void End(string deviceName)
+        {
+            if (!recording) return;
+            recording = false;
+            int count = Math.Min(clipData.Length, (int)((Time.time - started) * clipRate));
+            for (int i = 0; i < count; i++)
+            {
+                double at = (double)i * heardRate / clipRate;
+                int j = (int)at;
+                if (j >= heard.Length) break;
+                float next = j + 1 < heard.Length ? heard[j + 1] : heard[j];
+                clipData[i] = heard[j] + (float)(at - j) * (next - heard[j]);
+            }
+        }
         public static bool IsRecording(string deviceName) { return recording; }
 
         // The chunks of a RIFF WAVE: "fmt " (PCM 8/16-bit or 32-bit float), then "data", its channels averaged.
-        static AudioClip Record(byte[] wav, int lengthSec)
+        static float[] Read(byte[] wav, out int rate)
         {
-            int format = 1, channels = 1, rate = 0, bits = 16;
+            int format = 1, channels = 1, bits = 16;
+            rate = 0;
             for (int at = 12; at + 8 <= wav.Length; )
             {
                 string id = Encoding.ASCII.GetString(wav, at, 4);
@@ -125,12 +149,12 @@ namespace UnityEngine
                 else if (id == "data")
                 {
                     int width = bits / 8;
-                    var samples = new float[Math.Min(Math.Min(size, wav.Length - at - 8) / (width * channels), lengthSec * rate)];
+                    var samples = new float[Math.Min(size, wav.Length - at - 8) / (width * channels)];
                     for (int i = 0; i < samples.Length; i++)
                     {
                         for (int c = 0; c < channels; c++) samples[i] += Sample(wav, at + 8 + (i * channels + c) * width, format, bits) / channels;
                     }
-                    return new AudioClip(samples, rate);
+                    return samples;
                 }
                 at += 8 + size + (size & 1);
             }
