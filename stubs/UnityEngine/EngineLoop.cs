@@ -20,7 +20,7 @@ namespace UnityEngine
         static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly List<AsyncOperation> pendingOps = new List<AsyncOperation>();
         static readonly ConcurrentQueue<Action> posted = new ConcurrentQueue<Action>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string, Type), MethodInfo> methods = new Dictionary<(Type, string, Type), MethodInfo>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static float fixedStep;
         static double lastFrameReal = -1;
@@ -112,6 +112,13 @@ namespace UnityEngine
 
         /// <summary>Thread-safe: the action runs on the main thread at the start of the next frame.</summary>
         public static void Post(Action action) { posted.Enqueue(action); }
+
+        /// <summary>Sends the message `name` with its one bool (OnApplicationPause, OnApplicationFocus) to each active and enabled behaviour that has it.</summary>
+        public static void Send(string name, bool value)
+        {
+            foreach (MonoBehaviour b in Behaviours())
+                if (b.awoken && b.enabledField && !b.destroyed && b.go.activeInHierarchy) Message(b, name, value);
+        }
 
         internal static void Quit()
         {
@@ -257,27 +264,28 @@ namespace UnityEngine
         }
 
         // ---- messages
-        // The method `name` taking no arguments, whatever its access, through the type's base chain.
-        internal static MethodInfo FindMethod(Type type, string name)
+        // The method `name` taking no arguments (or one of type arg), whatever its access, through the type's base chain.
+        internal static MethodInfo FindMethod(Type type, string name, Type arg = null)
         {
-            var key = (type, name);
+            var key = (type, name, arg);
             if (methods.TryGetValue(key, out MethodInfo found)) return found;
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
             {
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (m.Name == name && m.GetParameters().Length == 0 && !m.IsGenericMethodDefinition) { found = m; break; }
+                    if (m.Name == name && m.GetParameters().Length == (arg == null ? 0 : 1) && (arg == null || m.GetParameters()[0].ParameterType == arg)
+                        && !m.IsGenericMethodDefinition) { found = m; break; }
                 if (found != null) break;
             }
             methods[key] = found;
             return found;
         }
 
-        // Calls the message `name` on a behaviour; returns what it returned.
-        internal static object Message(Component c, string name)
+        // Calls the message `name` on a behaviour, with its one argument if given; returns what it returned.
+        internal static object Message(Component c, string name, params object[] args)
         {
-            MethodInfo m = FindMethod(c.GetType(), name);
+            MethodInfo m = FindMethod(c.GetType(), name, args.Length > 0 ? args[0].GetType() : null);
             if (m == null) return null;
-            try { return m.Invoke(c, null); }
+            try { return m.Invoke(c, args.Length > 0 ? args : null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             catch (Exception e) { Debug.LogException(e); }
             return null;
