@@ -109,8 +109,8 @@ function Counts() return com.LuaComponent.n, ev.LuaComponent.late, ev.LuaCompone
     }
 
     /// <summary>
-    /// The engine here has no touch input, physics or animation playback, so the test raises what
-    /// they would: the recognizer's gesture, the trigger message and the clip's event.
+    /// The engine here has no physics or animation playback, so the test raises what they and a
+    /// touch would: the recognizer's gesture, the trigger message and the clip's event.
     /// </summary>
     [Fact]
     public void GesturesTriggersAndAnimationEventsReachTheirLuaFunctions()
