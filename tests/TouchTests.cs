@@ -11,7 +11,7 @@ public class TouchTests
     /// A book whose Lua registers on an object under the UI root, once the root is made (the
     /// engine is new for each book), and keeps what it gets in got.
     /// </summary>
-    static void EnterBook(string register, float step)
+    internal static void EnterBook(string register, float step = 0.05f)
     {
         LuaTests.EnterBook(@"
 function Main() end
@@ -27,7 +27,7 @@ function Got() return table.concat(got, ' ') end", step);
         LogicDriverCSWrap.CallFunction("luabook", "Register");
     }
 
-    static string Got()
+    internal static string Got()
     {
         return (string)LogicDriverCSWrap.CallFunction("luabook", "Got")[0];
     }
