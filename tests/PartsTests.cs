@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -113,6 +114,12 @@ public class PartsFromTheStartTests
     }
 
     [Fact]
+    public void UnderAFrenchLocaleTheBookIsEnteredAndItsLanguageIsFrench()
+    {
+        Assert.Contains("language: fr", _run.Output);
+    }
+
+    [Fact]
     public void AClickAndALongPressRegisteredFromLuaReachItsFunctions()
     {
         Assert.Contains("click: luabutton (UnityEngine.GameObject)", _run.Answer("click luabutton"));
@@ -155,8 +162,8 @@ public class PartsFromTheStartTests
 
 /// <summary>
 /// The start from a fresh data folder against the stand-in server, serving its content with
-/// tests/parts over the book's folder, run until the book has opened the wait panel; then the
-/// player's commands.
+/// tests/parts over the book's folder, under a French locale (a decimal comma), run until the book
+/// has opened the wait panel; then the player's commands.
 /// </summary>
 public class PartsRun : IDisposable
 {
@@ -169,7 +176,9 @@ public class PartsRun : IDisposable
         Copy(Path.Combine(AppContext.BaseDirectory, "content"), content);
         Copy(Path.Combine(Path.GetDirectoryName(Source()), "parts"), Path.Combine(content, "pocketvehicle/021611"));
         _server.Start(0, content);
-        Output = AppRun.Player(AppRun.NewDataFolder(), FreshStart.Setting(_server), new[] { ("wait panel open",
+        Dictionary<string, string> setting = FreshStart.Setting(_server);
+        setting["LANG"] = "fr_FR.UTF-8";
+        Output = AppRun.Player(AppRun.NewDataFolder(), setting, new[] { ("wait panel open",
             "wait 1\ndump\nclick luabutton\npress luabutton 1.5\nclick uipanelmessagebox.bytes/double/double/btn_ok\ndump\nquit\n") });
     }
 

@@ -34,6 +34,8 @@ namespace UnityEngine
             internetReachability = reachability;
             targetFrameRate = -1;
             systemLanguage = Language(CultureInfo.CurrentUICulture);
+            // Numbers and dates as on the device, whose runtime has the invariant culture; the language stays LANG's.
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
             SystemInfo.Configure(data);
         }
 

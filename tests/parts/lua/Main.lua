@@ -1,6 +1,6 @@
 -- A book's Main.lua that reaches the app's own parts through their wraps: a screenshot through
 -- PluginsControl, AnimEvent's actions, a click and a long press with UIEventListener on an object
--- under the UI root, the wait panel, an album-enter message and a double message box.
+-- under the UI root, the wait panel, the language, an album-enter message and a double message box.
 -- This folder goes over the served book's (content/pocketvehicle/021611, see README).
 
 function Main()
@@ -29,6 +29,7 @@ function Main()
         print("wait panel open: " .. tostring(wait:Show()))
     end)
 
+    print("language: " .. tostring(LangUtil.GetLocalLang()))
     LogMgr.Instance:LogAlbumEnter("021611")
 
     UGUIManager.ShowDoubleMessage("parts", "close the wait panel?",
