@@ -38,6 +38,9 @@ public class AnimationEventHandler:MonoBehaviour
             if (item.name == clipName)
             {
                 eve.time = item.length*(float)time;
+                var kept = new List<AnimationEvent>(item.events);
+                kept.RemoveAll(e => e.functionName == "EvetHandler" && e.stringParameter == eventName);
+                item.events = kept.ToArray();
                 item.AddEvent(eve);
             }
         }

@@ -110,7 +110,7 @@ function Counts() return com.LuaComponent.n, ev.LuaComponent.late, ev.LuaCompone
 
     /// <summary>
     /// The engine here has no physics or animation playback, so the test raises what they and a
-    /// touch would: the recognizer's gesture, the trigger message and the clip's event.
+    /// touch would: the recognizer's gesture, the trigger message and each event the clip holds.
     /// </summary>
     [Fact]
     public void GesturesTriggersAndAnimationEventsReachTheirLuaFunctions()
@@ -123,8 +123,9 @@ function Main()
     go:AddComponent(typeof('FingerGestureLua'))
     go:AddComponent(typeof('UnityEngine.Animator'))
     PhysicsEventListener.Get(go).onTriggerEnter = function(collider) got[#got + 1] = 'trigger' end
-    go:AddComponent(typeof('AnimationEventHandler')):AddEvent(function(name) got[#got + 1] = name end, 'clip', 0.5, 'hit')
+    handler = go:AddComponent(typeof('AnimationEventHandler'))
 end
+function Listen() handler:AddEvent(function(name) got[#got + 1] = name end, 'clip', 0.5, 'hit') end
 got = {}
 function OnTap(gesture) got[#got + 1] = 'tap' end
 function Got() return table.concat(got, ' ') end");
@@ -135,7 +136,14 @@ function Got() return table.concat(got, ' ') end");
         ((Delegate)onGesture.GetValue(go.GetComponent<TapRecognizer>())).DynamicInvoke(new TapGesture());
         typeof(PhysicsEventListener).GetMethod("OnTriggerEnter", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(go.GetComponent<PhysicsEventListener>(), new object[] { null });
-        go.GetComponent<AnimationEventHandler>().EvetHandler("hit");
+        var clip = new AnimationClip { name = "clip", length = 2f };
+        go.GetComponent<Animator>().runtimeAnimatorController.animationClips = new[] { clip };
+        LogicDriverCSWrap.CallFunction(Book, "Listen");
+        LogicDriverCSWrap.CallFunction(Book, "Listen");
+        foreach (AnimationEvent clipEvent in clip.events)
+        {
+            go.GetComponent<AnimationEventHandler>().EvetHandler(clipEvent.stringParameter);
+        }
 
         Assert.Equal("tap trigger hit", LogicDriverCSWrap.CallFunction(Book, "Got")[0]);
     }

@@ -3,6 +3,7 @@
 // and HumanBodyBones; plus the AOT namespace. Animation and physics don't run here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -29,9 +30,9 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
-        readonly List<AnimationEvent> events = new List<AnimationEvent>();
+        public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
         public float length { get; set; }
-        public void AddEvent(AnimationEvent evt) { events.Add(evt); }
+        public void AddEvent(AnimationEvent evt) { events = events.Append(evt).ToArray(); }
     }
 
     public sealed class AnimationEvent
