@@ -159,7 +159,7 @@ namespace Assets.Scripts.Common.Manager.Asset
             {
                 // The lookup lowercases the requested name and expects entry names stored in
                 // lowercase.
-                if (info.I1.Contains(name.ToLower()))
+                if (info.I1 == name.ToLower())
                 {
                     return info;
                 }
