@@ -174,7 +174,7 @@ public sealed class CacheAssets : Singleton<CacheAssets>
                 for (var i = 0; i < objs.Length; i++)
                 {
                     // Preloaded objects are destroyed before the bundle is unloaded.
-                    Object.DestroyImmediate(objs[i]);
+                    Object.DestroyImmediate(objs[i], true);
                     objs[i] = null;
                 }
                 _loadedValueIndex.Remove(key);
