@@ -339,7 +339,7 @@ static public class ExtendCSharp
 
 	#region Vector3
 	public static Vector3 WorldToLocal(Transform transform,Vector3 world) {
-		return transform.worldToLocalMatrix * world;
+		return transform.worldToLocalMatrix.MultiplyPoint3x4(world);
 	}
 	#endregion
 	#region DumpGameObject
@@ -493,7 +493,9 @@ static public class ExtendCSharp
 	/// </summary>
 	public static FixedPointRawPNGPicker SetRawTexture(this GameObject target, string abname, bool auto = false, GameObjectDelegate callback=null)
 	{
-		FixedPointRawPNGPicker fptexture = target.GetComponent<FixedPointRawPNGPicker> () ?? target.AddComponent<FixedPointRawPNGPicker> ();
+		FixedPointRawPNGPicker fptexture = target.GetComponent<FixedPointRawPNGPicker> ();
+		if (fptexture == null)
+			fptexture = target.AddComponent<FixedPointRawPNGPicker> ();
 		if (fptexture == null) {
 			UnityEngine.Debug.LogError("[ERROR]set texture@" + target + " is not RawImage!!");
 			return null;
