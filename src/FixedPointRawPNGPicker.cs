@@ -30,7 +30,6 @@ public class FixedPointRawPNGPicker : MonoBehaviour
         {
             _InInit = false;
         }
-        else
         {
             if (!string.IsNullOrEmpty(_currentName))
             {
