@@ -29,7 +29,6 @@ public class FixedPointSpritePicker : MonoBehaviour
         {
             _InInit = false;
         }
-        else
         {
             if (!string.IsNullOrEmpty(_currentName))
             {
@@ -88,6 +87,7 @@ public class FixedPointSpritePicker : MonoBehaviour
                 {
                     if (_textureContainer != null)
                     {
+                        Object.DestroyImmediate(_textureContainer.sprite);
                         _textureContainer.sprite = null;
                     }
                     Singleton<AssetCreater>.Instance.Texture2DFactory.Takeback(_currentName);
