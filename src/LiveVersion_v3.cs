@@ -87,7 +87,7 @@ public class StaticProjectTable
             indexSubIDList[subProject.Value.Index] = subProject.Key;
         }
         var subIDList = new string[indexSubIDList.Count];
-        for (int i = 0; i < Subs.Count; i++)
+        for (int i = 0; i < subIDList.Length; i++)
         {
             if (indexSubIDList.ContainsKey(i))
             {
