@@ -72,13 +72,13 @@ public class LogPlugin : MonoBehaviour
 
     void OnApplicationFocus(bool focusStatus)
     {
-        // Any focus callback clears the flag; any pause callback sets it, whatever the bool says.
+        // Any focus callback clears the flag; a pause callback sets it to the bool it receives.
         appPaused = false;
     }
 
     void OnApplicationPause(bool pauseStatus)
     {
-        appPaused = true;
+        appPaused = pauseStatus;
     }
 
     void OnApplicationQuit()
