@@ -104,9 +104,9 @@ public class LoginCtroller : MonoBehaviour {
                     messId = json["MessageId"].ToString();
                 }
 
-                string dynamicKey = json["DynamicKey"].ToString();
-                string access_token = json["Access_token"].ToString();
-                string refresh_token = json["Refresh_token"].ToString();
+                string dynamicKey = ((IDictionary)json).Contains("DynamicKey") ? json["DynamicKey"].ToString() : string.Empty;
+                string access_token = ((IDictionary)json).Contains("Access_token") ? json["Access_token"].ToString() : string.Empty;
+                string refresh_token = ((IDictionary)json).Contains("Refresh_token") ? json["Refresh_token"].ToString() : string.Empty;
 
 
                 if (www.isDone)
@@ -208,12 +208,13 @@ public class LoginCtroller : MonoBehaviour {
             if(!string.IsNullOrEmpty(www.error))
             {
                 Debugger.Log("哈哈 出错了");
+                (args["failAction"] as System.Action<string>)("10086");
             }
             else
             {
                 Debugger.Log(www.text + string.Empty + url);
                 JsonData json = LitJson.JsonMapper.ToObject(www.text);
-                string messId = json["ErrorCode"].ToString();
+                string messId = ((IDictionary)json).Contains("ErrorCode") ? json["ErrorCode"].ToString() : string.Empty;
                 if (www.isDone)
                 {
                     string regulr = "true";

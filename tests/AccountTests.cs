@@ -207,6 +207,17 @@ function Got() return closed, checked end";
     }
 
     [Fact]
+    public void AskingForACodeWithTheServiceDownShowsTheBoxAndGivesTheButtonBack()
+    {
+        Open();
+        _server.Stop();
+        Type("loginPlane/loginInfo/name/InputName", "13800000006");
+        Submit("loginPlane/loginInfo/code/btn_Logincode");
+
+        Assert.True(Panel("loginPlane/loginInfo/code/btn_Logincode").GetComponent<Button>().interactable);
+    }
+
+    [Fact]
     public void CheckCurrentActivationFromLuaIsRefusedByTheLicenceServerWhileTheFreeBaseStaysActivated()
     {
         LogicDriverCSWrap.CallFunction("luabook", "Check");
