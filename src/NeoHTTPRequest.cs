@@ -370,7 +370,7 @@ public class NeoHTTPRequest
     }
     public void MakeWebRequest()
     {
-        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
         ServicePointManager.ServerCertificateValidationCallback = delegate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
         {
             return errors == SslPolicyErrors.None;
@@ -386,6 +386,14 @@ public class NeoHTTPRequest
             {
                 newStream.Write(datas, 0, datas.Length);
                 newStream.Close();
+            }
+        }
+        else
+        {
+            GeneratedRequest.Timeout = TimeOut;//设置超时时间
+            foreach (var h in Headers)
+            {
+                GeneratedRequest.Headers.Add(h.Key, h.Value);
             }
         }
     }
