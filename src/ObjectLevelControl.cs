@@ -107,6 +107,10 @@ public class ObjectLevelControl : MonoBehaviour
     private void Uninit()
     {
         InitOKFlag = false;
+        if (LOD0Object != null)
+            Singleton<AssetCreater>.Instance.SolidObjectFactory.Takeback(LOD0ObjectName, LOD0Object);
+        if (LOD1Object != null)
+            Singleton<AssetCreater>.Instance.SolidObjectFactory.Takeback(LOD1ObjectName, LOD1Object);
         UnityEngine.Object.Destroy(this);
     }
 
