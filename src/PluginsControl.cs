@@ -380,6 +380,7 @@ public class PluginsControl : MonoBehaviour
             }
             else
             {
+                base_path = "/mnt/sdcard/Pictures/";
                 path = "/mnt/sdcard/Pictures/neozhaozhao_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".jpg";
             }
         }
