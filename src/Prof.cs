@@ -67,7 +67,8 @@ public class Prof
     /// </summary>
     public bool HasUser(string username)
     {
-        if (Singleton<ProfManager>.Instance.Profile.Users.Contains(username))
+        var users = Singleton<ProfManager>.Instance.Profile.Users;
+        if (users != null && users.Contains(username))
         {
             return true;
         }
