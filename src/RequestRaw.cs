@@ -66,6 +66,12 @@ public sealed class RequestRaw : AsynRequest
         }
         else
         {
+            if (!File.Exists(filePath))
+            {
+                Debug.LogError(" Asset1:[Miss]:" + filePath);
+                RunEndAction(false);
+                yield break;
+            }
             cachedWwwBytes = File.ReadAllBytes(filePath);
         }
 
