@@ -731,9 +731,8 @@ public class StaticLogicTable
 		}
 
 		var ids = new string[tmp.Count];
-		// Loops to Projects.Count while the array has tmp.Count slots; the ContainsKey test keeps
-		// the write within range only when every Index below Count is present.
-		for(int i=0;i<this.Projects.Count;i++)
+		// Loops over the array's tmp.Count slots; an Index at or beyond that count is not listed.
+		for(int i=0;i<ids.Length;i++)
 		{
 			if(tmp.ContainsKey(i))
 			{

@@ -27,6 +27,15 @@ public class VersionCheckTests
     }
 
     [Fact]
+    public void ProjectsAndSubsSharingAnIndexLeaveTheTableReadable()
+    {
+        StaticLogicTable table = StaticLogicTable.DecodeString("{\"Projects\":{\"a\":{\"Index\":0,\"Subs\":{\"s\":{\"Index\":0},\"t\":{\"Index\":0},\"u\":{\"Index\":2}}},\"b\":{\"Index\":0},\"c\":{\"Index\":2}}}");
+
+        Assert.Equal(new[] { "b", null }, table.GetProjectsIDList());
+        Assert.Equal(new[] { "t", null }, table.Projects["a"].GetSubProjectIDList());
+    }
+
+    [Fact]
     public void ShouldUpdateAppAsksThenQuittingOpensTheStoreUrl()
     {
         using (var server = new StandInServer { AppCode = 3 })
