@@ -313,7 +313,7 @@ public class NeoJoyStickHandler : MonoBehaviour, IBeginDragHandler, IDragHandler
             {
                 // The return happens only when ZoomCallback is set; otherwise the pinch check also
                 // runs this frame.
-                ZoomCallback(Mathf.Abs(scroll), gameObject);
+                ZoomCallback(scroll, gameObject);
                 return;
             }
         }
