@@ -9,7 +9,8 @@ public static class UIEventListener
 {
     public static void RegisterOnZoom(GameObject targetObject, FloatGameObjectDelegate zoomCallback, GameObjectDelegate zoomEndCallback)
     {
-        var handler = targetObject.GetComponent<NeoScaleHandler>() ?? targetObject.AddComponent<NeoScaleHandler>();
+        var handler = targetObject.GetComponent<NeoScaleHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoScaleHandler>();
         // Delegate.Combine with a null side returns the other side, so the first registration
         // simply sets the callback.
         handler.ZoomCallback = (FloatGameObjectDelegate)System.Delegate.Combine(handler.ZoomCallback, zoomCallback);
@@ -18,7 +19,8 @@ public static class UIEventListener
 
     public static void RegisterOnJoyStickDonwAndUp(GameObject targetObject, GameObjectVector2Delegate downDelegate, GameObjectVector2Delegate upDelegate)
     {
-        var handler = targetObject.GetComponent<NeoJoyStickHandler>() ?? targetObject.AddComponent<NeoJoyStickHandler>();
+        var handler = targetObject.GetComponent<NeoJoyStickHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoJoyStickHandler>();
         // Only the down and up callbacks are added here. Begin, drag and zoom callbacks already on
         // the same handler remain.
         handler.PointDownCallback = (GameObjectVector2Delegate)System.Delegate.Combine(handler.PointDownCallback, downDelegate);
@@ -27,7 +29,8 @@ public static class UIEventListener
 
     public static void RegisterOnJoyStick(GameObject targetObject, GameObjectDelegate beginCallback, GameObjectDelegate endCallback, Vector2GameObjectDelegate dragCallback,FloatGameObjectDelegate zoomCallback, GameObjectDelegate zoomEndCallback)
     {
-        var handler = targetObject.GetComponent<NeoJoyStickHandler>() ?? targetObject.AddComponent<NeoJoyStickHandler>();
+        var handler = targetObject.GetComponent<NeoJoyStickHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoJoyStickHandler>();
         handler.BeginCallback = (GameObjectDelegate)System.Delegate.Combine(handler.BeginCallback, beginCallback);
         handler.EndCallback = (GameObjectDelegate)System.Delegate.Combine(handler.EndCallback, endCallback);
         handler.DragCallback = (Vector2GameObjectDelegate)System.Delegate.Combine(handler.DragCallback, dragCallback);
@@ -37,31 +40,36 @@ public static class UIEventListener
 
     public static void RegisterOnBeginDrag(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoBeginDragHandler>() ?? targetObject.AddComponent<NeoBeginDragHandler>();
+        var handler = targetObject.GetComponent<NeoBeginDragHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoBeginDragHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnCancel(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoCancelHandler>() ?? targetObject.AddComponent<NeoCancelHandler>();
+        var handler = targetObject.GetComponent<NeoCancelHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoCancelHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnDeselect(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoDeselectHandler>() ?? targetObject.AddComponent<NeoDeselectHandler>();
+        var handler = targetObject.GetComponent<NeoDeselectHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoDeselectHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnDrag(GameObject targetObject, Vector2GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoDragHandler>() ?? targetObject.AddComponent<NeoDragHandler>();
+        var handler = targetObject.GetComponent<NeoDragHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoDragHandler>();
         handler.Callback = (Vector2GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RemoveOnDrag(GameObject targetObject, Vector2GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoDragHandler>() ?? targetObject.AddComponent<NeoDragHandler>();
+        var handler = targetObject.GetComponent<NeoDragHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoDragHandler>();
         // The handler component is destroyed after removal, so every other drag callback on this
         // object stops as well.
         handler.Callback =(Vector2GameObjectDelegate)System.Delegate.Remove(handler.Callback, callback);
@@ -70,31 +78,36 @@ public static class UIEventListener
 
     public static void RegisterOnDrop(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoDropHandler>() ?? targetObject.AddComponent<NeoDropHandler>();
+        var handler = targetObject.GetComponent<NeoDropHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoDropHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnEndDrag(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoEndDragHandler>() ?? targetObject.AddComponent<NeoEndDragHandler>();
+        var handler = targetObject.GetComponent<NeoEndDragHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoEndDragHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnInitializePotentialDrag(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoInitializePotentialDragHandler>() ?? targetObject.AddComponent<NeoInitializePotentialDragHandler>();
+        var handler = targetObject.GetComponent<NeoInitializePotentialDragHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoInitializePotentialDragHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnMove(GameObject targetObject, Vector2DirectionDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoMoveHandler>() ?? targetObject.AddComponent<NeoMoveHandler>();
+        var handler = targetObject.GetComponent<NeoMoveHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoMoveHandler>();
         handler.Callback = (Vector2DirectionDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnClick(GameObject targetObject, GameObjectVector2Delegate callback)
     {
-        var handler = targetObject.GetComponent<NeoPointerClickHandler>() ?? targetObject.AddComponent<NeoPointerClickHandler>();
+        var handler = targetObject.GetComponent<NeoPointerClickHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoPointerClickHandler>();
         handler.Callback = (GameObjectVector2Delegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
@@ -111,31 +124,36 @@ public static class UIEventListener
 
     public static void RegisterOnDown(GameObject targetObject, GameObjectVector2Delegate callback)
     {
-        var handler = targetObject.GetComponent<NeoPointerDownHandler>() ?? targetObject.AddComponent<NeoPointerDownHandler>();
+        var handler = targetObject.GetComponent<NeoPointerDownHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoPointerDownHandler>();
         handler.Callback = (GameObjectVector2Delegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnEnter(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoPointerEnterHandler>() ?? targetObject.AddComponent<NeoPointerEnterHandler>();
+        var handler = targetObject.GetComponent<NeoPointerEnterHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoPointerEnterHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnExit(GameObject targetObject, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoPointerExitHandler>() ?? targetObject.AddComponent<NeoPointerExitHandler>();
+        var handler = targetObject.GetComponent<NeoPointerExitHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoPointerExitHandler>();
         handler.Callback = (GameObjectDelegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnUp(GameObject targetObject, GameObjectVector2Delegate callback)
     {
-        var handler = targetObject.GetComponent<NeoPointerUpHandler>() ?? targetObject.AddComponent<NeoPointerUpHandler>();
+        var handler = targetObject.GetComponent<NeoPointerUpHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoPointerUpHandler>();
         handler.Callback = (GameObjectVector2Delegate)System.Delegate.Combine(handler.Callback, callback);
     }
 
     public static void RegisterOnLongPress(GameObject targetObject, float longpress, GameObjectDelegate callback)
     {
-        var handler = targetObject.GetComponent<NeoLongPressHandler>() ?? targetObject.AddComponent<NeoLongPressHandler>();
+        var handler = targetObject.GetComponent<NeoLongPressHandler>();
+        if (handler == null) handler = targetObject.AddComponent<NeoLongPressHandler>();
         // The press duration is per object. The latest registration sets it for all callbacks
         // already attached.
         handler.LongPressTime = longpress;
