@@ -71,12 +71,8 @@ public class UILockPanel : UIBase<UILockPanel>
         {
             Debug.LogError("@@@@@@@@@@@@@@@@@@@@");
 
-            // The back button is only switched on here, never off, so an earlier call with isBack
-            // true leaves it visible for later calls.
-            if (isBack)
-            {
-                _buttonBack.SetActive(true);
-            }
+            // The back button is shown or hidden on every call according to isBack.
+            _buttonBack.SetActive(isBack);
             PromptInfo();
             Show();
             // Moving to last sibling draws the panel above the other UI under the same parent.

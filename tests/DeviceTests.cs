@@ -62,6 +62,7 @@ public class DeviceTests
         Assert.False(panel.IsShow);
         EngineLoop.Run(3f);
         Assert.True(panel.IsShow);
+        Assert.Null(Commands.FindUnderRoot("uipanellock.bytes/UIInforLock/back"));
 
         Func<string, GameObject> shape = name => Commands.FindUnderRoot("uipanellock.bytes/UIInforLock/BtnList/" + name);
         string right = UILockPanel.SetIsAction.Puk;
