@@ -104,11 +104,8 @@ public class UIMessagePanel : UIBase<UIMessagePanel>
             _singleButtonRoot.SetActive(true);
             _doubleButtonRoot.SetActive(false);
             _doubleRoot.SetActive(true);
-            if (string.IsNullOrEmpty(_button1Title))
-            {
-                var text = _singleConfirmButton.transform.Find("content").GetComponent<Text>();
-                text.text = ExtendCSharp.GetTermByLang("tongyong_queding", ExtendCSharp.ZhaozhaoLanguage);
-            }
+            var text = _singleConfirmButton.transform.Find("content").GetComponent<Text>();
+            text.text = string.IsNullOrEmpty(_button1Title) ? ExtendCSharp.GetTermByLang("tongyong_queding", ExtendCSharp.ZhaozhaoLanguage) : _button1Title;
         }
     }
 
