@@ -943,7 +943,7 @@ public class UIRegisterPanel : UIBase<UIRegisterPanel>
 
                 if (loginFaild)
                 {
-                    UGUIManager.ShowSingleMessage(string.Empty, ExtendCSharp.GetTerm(Get_LoginMessage(messageInfo)), null);
+                    UGUIManager.ShowSingleMessage(string.Empty, ExtendCSharp.GetTerm(messageInfo), null);
                     _isEnter = true;
                     sender.GetComponent<Button>().interactable = true;
                 }
