@@ -30,20 +30,18 @@ public class FixedPointRawPNGPicker : MonoBehaviour
         {
             _InInit = false;
         }
+        if (!string.IsNullOrEmpty(_currentName))
         {
-            if (!string.IsNullOrEmpty(_currentName))
+            if (_textureContainer != null)
             {
-                if (_textureContainer != null)
-                {
-                    _textureContainer.texture = null;
-                }
-                Singleton<AssetCreater>.Instance.Texture2DFactory.Takeback(_currentName);
-                if (_textureContainer != null)
-                {
-                    _textureContainer.color = new Color(0, 0, 0, 0);
-                }
-                _currentName = string.Empty;
+                _textureContainer.texture = null;
             }
+            Singleton<AssetCreater>.Instance.Texture2DFactory.Takeback(_currentName);
+            if (_textureContainer != null)
+            {
+                _textureContainer.color = new Color(0, 0, 0, 0);
+            }
+            _currentName = string.Empty;
         }
     }
 

@@ -29,23 +29,21 @@ public class FixedPointSpritePicker : MonoBehaviour
         {
             _InInit = false;
         }
+        if (!string.IsNullOrEmpty(_currentName))
         {
-            if (!string.IsNullOrEmpty(_currentName))
+            if (_textureContainer != null)
             {
-                if (_textureContainer != null)
-                {
-                    // The sprite was made by Sprite.Create, so it is destroyed here. Takeback only
-                    // deals with the texture.
-                    Object.DestroyImmediate(_textureContainer.sprite);
-                    _textureContainer.sprite = null;
-                }
-                Singleton<AssetCreater>.Instance.Texture2DFactory.Takeback(_currentName);
-                if (_textureContainer != null)
-                {
-                    _textureContainer.color = new Color(0, 0, 0, 0);
-                }
-                _currentName = string.Empty;
+                // The sprite was made by Sprite.Create, so it is destroyed here. Takeback only
+                // deals with the texture.
+                Object.DestroyImmediate(_textureContainer.sprite);
+                _textureContainer.sprite = null;
             }
+            Singleton<AssetCreater>.Instance.Texture2DFactory.Takeback(_currentName);
+            if (_textureContainer != null)
+            {
+                _textureContainer.color = new Color(0, 0, 0, 0);
+            }
+            _currentName = string.Empty;
         }
     }
 
