@@ -124,7 +124,7 @@ public class LoginCtroller : MonoBehaviour {
                         // 保存用户资料信息
                         if (System.IO.File.Exists(Utils.ProfileIOPath))
                         {
-                            List<string> usernames = ProfManager.Instance.Profile.Users ?? new List<string>();
+                            List<string> usernames = ProfManager.Instance.Profile.Users;
                             if (!ProfManager.Instance.Profile.HasUser(userName))
                             {
                                 usernames.Add(userName);
@@ -176,7 +176,7 @@ public class LoginCtroller : MonoBehaviour {
         // 保存用户资料信息
         if (System.IO.File.Exists(Utils.ProfileIOPath))
         {
-            List<string> usernames = ProfManager.Instance.Profile.Users ?? new List<string>();
+            List<string> usernames = ProfManager.Instance.Profile.Users;
             if (!ProfManager.Instance.Profile.HasUser(userName))
             {
                 usernames.Add(userName);

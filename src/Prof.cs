@@ -33,7 +33,7 @@ public class Prof
 
     public string DeviceID;
     public string CurrentUser;
-    public List<string> Users;
+    public List<string> Users = new List<string>();
     public bool IsQuickRegister;
 
     /// <summary>

@@ -769,7 +769,7 @@ public class UIRegisterPanel : UIBase<UIRegisterPanel>
 				string userName = tr.nickname;
 				Debug.Log("[info] user name = " + userName);
 
-				var usernames = Singleton<ProfManager>.Instance.Profile.Users ?? new List<string>();
+				var usernames = Singleton<ProfManager>.Instance.Profile.Users;
 
 				if (!Singleton<ProfManager>.Instance.Profile.HasUser(userName))
 				{
