@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Assets.Scripts.Common.Manager;
 using Asset = Assets.Scripts.Common.Manager.Asset;
 using LuaInterface;
@@ -82,12 +83,35 @@ public class NeoDownloadWrap
 			{
 				dataEnd = (Asset.PullDataEndDelegate)ToLua.CheckObject(L, 4, typeof(Asset.PullDataEndDelegate));
 			}
-			// The error callback has the same delegate type as the completion callback.
+			// The fifth argument is AsynLoad's subEnd, which it runs on a worker thread. A Lua function
+			// must run on the main thread with its Lua state, so the worker hands it there and waits.
 			Asset.PullDataEndDelegate dataErr;
 			if (LuaDLL.lua_type(L, 5) == LuaTypes.LUA_TFUNCTION)
 			{
 				LuaFunction func3 = ToLua.ToLuaFunction(L, 5);
-				dataErr = (DelegateFactory.CreateDelegate(typeof(Asset.PullDataEndDelegate), func3) as Asset.PullDataEndDelegate);
+				Asset.PullDataEndDelegate luaSubEnd = (DelegateFactory.CreateDelegate(typeof(Asset.PullDataEndDelegate), func3) as Asset.PullDataEndDelegate);
+				dataErr = (state, path) =>
+				{
+					Exception error = null;
+					var done = new ManualResetEventSlim();
+					Singleton<PumpsLow>.Instance.RunOnMain(() =>
+					{
+						try
+						{
+							luaSubEnd(state, path);
+						}
+						catch (Exception e)
+						{
+							error = e;
+						}
+						done.Set();
+					});
+					done.Wait();
+					if (error != null)
+					{
+						throw error;
+					}
+				};
 			}
 			else
 			{

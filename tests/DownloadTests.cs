@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using Assets.Scripts.Common.Manager.Asset;
 using Server;
 using UnityEngine;
 using Xunit;
@@ -67,6 +71,48 @@ public class DownloadTests
         Assert.False(ends["size"].Ok);
         Assert.False(ends["crc"].Ok);
         Assert.Equal(new[] { ends["right"].Result }, Directory.GetFiles(Path.Combine(data, "cache/neohttp")));
+    }
+
+    /// <summary>Console lines, each with the thread that wrote it.</summary>
+    sealed class ThreadLines : StringWriter
+    {
+        public readonly ConcurrentQueue<(int Thread, string Line)> Lines = new ConcurrentQueue<(int, string)>();
+
+        public override void WriteLine(string value)
+        {
+            Lines.Enqueue((Thread.CurrentThread.ManagedThreadId, value));
+        }
+    }
+
+    /// <summary>
+    /// The downloader checks a file on a worker thread; a book's Lua check runs on the main thread,
+    /// where its Lua state is used, before its end.
+    /// </summary>
+    [Fact]
+    public void ABooksLuaDownloadsAPackageAndChecksItOnTheMainThread()
+    {
+        Singleton<AssetLoader>.Instance.Uninit();
+        Singleton<AssetLoader>.Instance.Init(_start.Server.BaseUrl + "/updatecdn");
+        var console = new ThreadLines();
+        TextWriter output = Console.Out;
+        Console.SetOut(console);
+        try
+        {
+            LuaTests.EnterBook(@"
+function Main()
+    AssetLoaderCSWrap.Instance.DataFactory:AsynLoad('pocketvehicle/021611_1/book.nz', nil,
+        function(ok, name) print('end ' .. tostring(ok)) end,
+        function(ok, path) print('check ' .. tostring(ok)) end, false, '', 0)
+end", 0f);
+            EngineLoop.Run(30f, () => console.Lines.Any(l => l.Line.StartsWith("end ")));
+        }
+        finally
+        {
+            Console.SetOut(output);
+        }
+
+        int main = Thread.CurrentThread.ManagedThreadId;
+        Assert.Equal(new[] { (main, "check true"), (main, "end true") }, console.Lines.Where(l => l.Line.StartsWith("check ") || l.Line.StartsWith("end ")));
     }
 
     [Fact]
