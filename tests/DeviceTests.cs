@@ -42,7 +42,7 @@ public class DeviceTests
     [Fact]
     public void TheChildLockOpensAfter900SecondsAndOnlyTheRightShapeHeldTwoSecondsClosesIt()
     {
-        string data = AppRun.Engine(1f);
+        string data = AppRun.Engine(0.25f);
         foreach (string file in Directory.GetFiles(Path.Combine(_start.Data, "zhaozhao"), "*", SearchOption.AllDirectories))
         {
             string copy = Path.Combine(data, Path.GetRelativePath(_start.Data, file));
@@ -68,7 +68,7 @@ public class DeviceTests
         string right = UILockPanel.SetIsAction.Puk;
         Commands.Press(shape(right == "y" ? "z" : "y"), 2.5f);
         Assert.True(panel.IsShow);
-        Commands.Press(shape(right), 1f);
+        Commands.Press(shape(right), 0.5f);
         Assert.True(panel.IsShow);
         Commands.Press(shape(right), 2.5f);
         Assert.False(panel.IsShow);
